@@ -3847,24 +3847,24 @@ namespace LethalJudgment
                 if (Game1.powerup == 1)
                 {
                     // Alpha is cast to a byte, so counters must stay within 0–255.
-                    bonus.Draw(Game1.txtpowerup, new Rectangle(Game1.powerupx, Game1.powerupy, 45, 45), new Color(255, 255, 255, (byte)Game1.fadebonus));
+                    bonus.Draw(Game1.txtpowerup, new Rectangle(Game1.powerupx, Game1.powerupy, 45, 45), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.fadebonus));
                 }
 
                 if (Game1.powerupz == 1)
                 {
-                    bonus.Draw(Game1.txtpowerupz, new Rectangle(Game1.powerupzx, Game1.powerupzy, Game1.powerupzz, Game1.powerupzz), new Color(255, 255, 255, (byte)Game1.powerupzv));
+                    bonus.Draw(Game1.txtpowerupz, new Rectangle(Game1.powerupzx, Game1.powerupzy, Game1.powerupzz, Game1.powerupzz), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.powerupzv));
                 }
 
                 if (Game1.onde > 10)
                 {
-                    bonus.Draw(Game1.txtonde, new Vector2(Game1.heroxy.X + 36, Game1.heroxy.Y + 20), null, new Color(255, 255, 255, (byte)Game1.onde), Game1.onder, new Vector2(223, 235), 1.0f, SpriteEffects.None, 0.5f);
+                    bonus.Draw(Game1.txtonde, new Vector2(Game1.heroxy.X + 36, Game1.heroxy.Y + 20), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.onde), Game1.onder, new Vector2(223, 235), 1.0f, SpriteEffects.None, 0.5f);
                 }
 
                 for (a = 1; a < 20; a++)
                 {
                     if (Game1.cinquante[a].N == 1)
                     {
-                        bonus.Draw(Game1.txtcinq, new Rectangle(Game1.cinquante[a].X, Game1.cinquante[a].Y, 40, 29), new Color(255, 255, 255, (byte)Game1.cinquante[a].V));
+                        bonus.Draw(Game1.txtcinq, new Rectangle(Game1.cinquante[a].X, Game1.cinquante[a].Y, 40, 29), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.cinquante[a].V));
                     }
                 }
 
@@ -3972,22 +3972,22 @@ namespace LethalJudgment
                         enemy1.Draw(Game1.txtboss_ext1, new Rectangle(Game1.bossx + 720, Game1.bossy + 75, 374, 307), new Color(255, 255, 255, 255));
                         enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 963, 369), new Color(255, 255, 255, 255));
                         enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 689, Game1.bossy + 117, 132, 91), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss_ext3, new Vector2(Game1.bossx + 753, Game1.bossy + 165), null, new Color(255, 255, 255, (byte)Game1.boss_tirv), angle, new Vector2(128, 128), 1.0f, SpriteEffects.None, 0.5f);
+                        enemy1.Draw(Game1.txtboss_ext3, new Vector2(Game1.bossx + 753, Game1.bossy + 165), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_tirv), angle, new Vector2(128, 128), 1.0f, SpriteEffects.None, 0.5f);
                         enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), new Color(255, 255, 255, 255));
 
                         if (Game1.impact1 > 4)
                         {
-                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 663, Game1.bossy - 53, 130, 154), new Color(255, 255, 255, (byte)Game1.impact1));
+                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 663, Game1.bossy - 53, 130, 154), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.impact1));
                         }
 
                         if (Game1.impact2 > 4)
                         {
-                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 507, Game1.bossy + 86, 130, 154), new Color(255, 255, 255, (byte)Game1.impact2));
+                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 507, Game1.bossy + 86, 130, 154), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.impact2));
                         }
 
                         if (Game1.impact3 > 4)
                         {
-                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 266, Game1.bossy + 248, 130, 154), new Color(255, 255, 255, (byte)Game1.impact3));
+                            enemy1.Draw(Game1.txtboss_impact, new Rectangle(Game1.bossx + 266, Game1.bossy + 248, 130, 154), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.impact3));
                         }
 
 
@@ -4133,13 +4133,13 @@ namespace LethalJudgment
 
                     if (Game1.enemi6[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy6, new Rectangle(Game1.enemi6[a1].X, Game1.enemi6[a1].Y, 63, 48), new Color(255, 255, 255, (byte)Game1.enemi6[a1].V));
+                        enemy1.Draw(Game1.txtenemy6, new Rectangle(Game1.enemi6[a1].X, Game1.enemi6[a1].Y, 63, 48), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.enemi6[a1].V));
                     }
 
 
                     if (Game1.minerouge[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy6, new Rectangle(Game1.minerouge[a1].X, Game1.minerouge[a1].Y, 63, 48), new Color(255, 255, 255, (byte)Game1.minerouge[a1].T));
+                        enemy1.Draw(Game1.txtenemy6, new Rectangle(Game1.minerouge[a1].X, Game1.minerouge[a1].Y, 63, 48), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.minerouge[a1].T));
                     }
 
                 }

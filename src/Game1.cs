@@ -22,7 +22,7 @@ namespace LethalJudgment
     private weapon weapons;
     private Enemy enemyclass;
     private GraphicsDeviceManager graphics;
-    protected SpriteBlendMode spriteBlendMode;
+    protected BlendState spriteBlendMode;
     public static Random Random;
 
     private bool enableDrawScaling = false;
@@ -144,7 +144,7 @@ namespace LethalJudgment
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtshield2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] heroData;
+    public static Microsoft.Xna.Framework.Color[] heroData;
 
     public static Vector2 heroxy = new Vector2(25, 25);
 
@@ -260,7 +260,7 @@ namespace LethalJudgment
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtshield;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtco;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtshieldbonus;
-    public static Microsoft.Xna.Framework.Graphics.Color[] shieldData;
+    public static Microsoft.Xna.Framework.Color[] shieldData;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbgames;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txttexte;
@@ -295,21 +295,21 @@ namespace LethalJudgment
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtsat;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] satData1;
+    public static Microsoft.Xna.Framework.Color[] satData1;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtloading;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbarre1;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] barreData1;
+    public static Microsoft.Xna.Framework.Color[] barreData1;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbarre2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] barreData2;
+    public static Microsoft.Xna.Framework.Color[] barreData2;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbarre3;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] barreData3;
+    public static Microsoft.Xna.Framework.Color[] barreData3;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtboss;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtmenunew;
@@ -320,9 +320,9 @@ namespace LethalJudgment
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtboss_tir;
     public static int laserit = 0;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtboss_impact;
-    public static Microsoft.Xna.Framework.Graphics.Color[] bossData;
+    public static Microsoft.Xna.Framework.Color[] bossData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] bossDatatir;
+    public static Microsoft.Xna.Framework.Color[] bossDatatir;
 
     public static ammo[] balle = new ammo[21];
     public static ammo[] balle2 = new ammo[21];
@@ -337,72 +337,72 @@ namespace LethalJudgment
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtammoenemy2;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy1;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData1;
+    public static Microsoft.Xna.Framework.Color[] alienData1;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData2;
+    public static Microsoft.Xna.Framework.Color[] alienData2;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy3;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData3;
+    public static Microsoft.Xna.Framework.Color[] alienData3;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy4;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData4;
+    public static Microsoft.Xna.Framework.Color[] alienData4;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy5;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData5;
+    public static Microsoft.Xna.Framework.Color[] alienData5;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy6;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData6;
+    public static Microsoft.Xna.Framework.Color[] alienData6;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy7;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData7;
+    public static Microsoft.Xna.Framework.Color[] alienData7;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy8;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData8;
+    public static Microsoft.Xna.Framework.Color[] alienData8;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy9;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData9;
+    public static Microsoft.Xna.Framework.Color[] alienData9;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy10;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData10;
+    public static Microsoft.Xna.Framework.Color[] alienData10;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy11;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData11;
+    public static Microsoft.Xna.Framework.Color[] alienData11;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy12;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData12;
+    public static Microsoft.Xna.Framework.Color[] alienData12;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy13;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData13;
+    public static Microsoft.Xna.Framework.Color[] alienData13;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy13b;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData13b;
+    public static Microsoft.Xna.Framework.Color[] alienData13b;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy14;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData14;
+    public static Microsoft.Xna.Framework.Color[] alienData14;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy15;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData15;
+    public static Microsoft.Xna.Framework.Color[] alienData15;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy16;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtenemy16b;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] alienData16;
+    public static Microsoft.Xna.Framework.Color[] alienData16;
 
     public static ene1[] enemi1 = new ene1[15];
     public static ene1[] enemi2 = new ene1[15];
@@ -439,46 +439,46 @@ namespace LethalJudgment
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris1;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData1;
+    public static Microsoft.Xna.Framework.Color[] debrisData1;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData2;
+    public static Microsoft.Xna.Framework.Color[] debrisData2;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris3;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData3;
+    public static Microsoft.Xna.Framework.Color[] debrisData3;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris4;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData4;
+    public static Microsoft.Xna.Framework.Color[] debrisData4;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris5;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData5;
+    public static Microsoft.Xna.Framework.Color[] debrisData5;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris6;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData6;
+    public static Microsoft.Xna.Framework.Color[] debrisData6;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtdebris7;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] debrisData7;
+    public static Microsoft.Xna.Framework.Color[] debrisData7;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbig1;
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbig1b;
 
     public static big[] big1 = new big[3];
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] bigData1;
+    public static Microsoft.Xna.Framework.Color[] bigData1;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbig2b;
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtbig2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] bigData2;
+    public static Microsoft.Xna.Framework.Color[] bigData2;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] bigData2b;
+    public static Microsoft.Xna.Framework.Color[] bigData2b;
 
     public static big[] big2 = new big[2];
 
@@ -610,36 +610,36 @@ namespace LethalJudgment
 
     public static Microsoft.Xna.Framework.Graphics.Texture2D txtimpact;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme1Data;
+    public static Microsoft.Xna.Framework.Color[] arme1Data;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme2Data;
+    public static Microsoft.Xna.Framework.Color[] arme2Data;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme1bData;
+    public static Microsoft.Xna.Framework.Color[] arme1bData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme1cData;
+    public static Microsoft.Xna.Framework.Color[] arme1cData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme1dData;
+    public static Microsoft.Xna.Framework.Color[] arme1dData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme2bData;
+    public static Microsoft.Xna.Framework.Color[] arme2bData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme2cData;
+    public static Microsoft.Xna.Framework.Color[] arme2cData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme2dData;
+    public static Microsoft.Xna.Framework.Color[] arme2dData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme2eData;
+    public static Microsoft.Xna.Framework.Color[] arme2eData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme3Data;
+    public static Microsoft.Xna.Framework.Color[] arme3Data;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme3bData;
+    public static Microsoft.Xna.Framework.Color[] arme3bData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] arme3cData;
+    public static Microsoft.Xna.Framework.Color[] arme3cData;
 
     public static big bonus_shield = new big();
     public static big barre = new big();
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] powerupData;
+    public static Microsoft.Xna.Framework.Color[] powerupData;
 
-    public static Microsoft.Xna.Framework.Graphics.Color[] megabombeData;
+    public static Microsoft.Xna.Framework.Color[] megabombeData;
 
     public static string[] nom_level = new string[10];
 
@@ -684,7 +684,7 @@ namespace LethalJudgment
     private void PreparingDeviceSettings(object sender, PreparingDeviceSettingsEventArgs e)
     {
       // The automatic depth buffer is turned off whenever draw scaling is enabled.
-      e.GraphicsDeviceInformation.PresentationParameters.EnableAutoDepthStencil = !enableDrawScaling;
+      e.GraphicsDeviceInformation.PresentationParameters.DepthStencilFormat = enableDrawScaling ? DepthFormat.None : DepthFormat.Depth24;
     }
 
     protected override void Initialize()

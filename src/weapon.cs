@@ -664,7 +664,7 @@ namespace LethalJudgment
                 //**************** Les Bandes *************************
                 if (Game1.bande == 1 && Game1.bandev>4)
                 {
-                    pourtour.Draw(Game1.txtbande2, (new Rectangle(0, 0, 1280, 720)), new Color(255, 255, 255, (byte)Game1.bandev));
+                    pourtour.Draw(Game1.txtbande2, (new Rectangle(0, 0, 1280, 720)), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bandev));
                 }
                 // The top band is drawn every frame; bandey alone decides whether it is on screen.
                 pourtour.Draw(Game1.txtbande, (new Rectangle(0, Game1.bandey, 1280, 250)), new Color(255, 255, 255, 255));
