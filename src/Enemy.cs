@@ -1193,9 +1193,7 @@ namespace LethalJudgment
 
                         }
 
-                        // The lower X bound is read from enemi9 at the same index, not from
-                        // enemi10.
-                        if (Game1.enemi10[a1].R == 0 && Game1.MyRandom.NextValue(300) == 2 && Game1.enemi10[a1].X < 1220 && Game1.enemi9[a1].X > 220)
+                        if (Game1.enemi10[a1].R == 0 && Game1.MyRandom.NextValue(300) == 2 && Game1.enemi10[a1].X < 1220 && Game1.enemi10[a1].X > 220)
                         {
                             Game1.sound.PlayCue("armlaser2");
                             Game1.enemi10[a1].R = 1;
@@ -2142,7 +2140,7 @@ namespace LethalJudgment
                     Rectangle alienRectangle1 = new Rectangle(Game1.powerupx, Game1.powerupy, Game1.txtpowerup.Width, Game1.txtpowerup.Height);
 
                     // Each pickup raises the current weapon's power by one, up to 3.
-                    if (Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle1, Game1.alienData1))
+                    if (Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle1, Game1.powerupData))
                     {
                         Game1.onde = 255;
                         Game1.sound.PlayCue("b");

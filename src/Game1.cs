@@ -1390,6 +1390,7 @@ namespace LethalJudgment
       pubF2 = 0;
       pubF0 = 0;
       pubpause = 0;
+      pausefinaldecor = 0;
       txtbloody = null;
       txtbloody_balls = null;
       txtprojo_ship = null;
@@ -1504,11 +1505,11 @@ namespace LethalJudgment
       tremblement = 0;
       bigfire = 0;
 
-      // big1 has 3 slots and big2 has 2. Only slots 0 and 1 are cleared here.
-      for (int z = 0; z < 2; z++)
+      // big1 has 3 slots and big2 has 2.
+      for (int z = 0; z < 3; z++)
       {
         big1[z].N = 0;
-        big2[z].N = 0;
+        if (z < 2) big2[z].N = 0;
       }
 
       // Most loops below begin at slot 1, matching the collision loops that never use slot 0. The
@@ -1598,11 +1599,13 @@ namespace LethalJudgment
       for (int z = 1; z < 80; z++)
         pluie[z].N = 0;
 
-      for (int z = 1; z < 6; z++)
+      for (int z = 0; z < 8; z++)
       {
-        enemi9[z].N = 0;
-        enemi10[z].N = 0;
+        enemi9[z].N = 0; enemi9[z].R = 0;
+        enemi10[z].N = 0; enemi10[z].R = 0;
       }
+      for (int z = 0; z < 10; z++)
+        enemi16[z].N = 0;
       for (int z = 1; z < 60; z++)
       {
         bloodyball[z].N = 0;

@@ -368,6 +368,7 @@ namespace LethalJudgment
                         // raz is called after score and combo are cleared, and gamestate 1 with
                         // etat_loading 1 goes back through loading.
                         Game1.gamepause = 20; Game1.raz();
+                        Game1.confirm_pause = 0;
                         Game1.etat_loading = 1;
                         Game1.gamestate = 1;
                     }

@@ -1279,8 +1279,8 @@ namespace LethalJudgment
                             backl1.Draw(Game1.txtbig1b, new Rectangle(Game1.hugeshipy, -50, 1350, 384), Color.White);
                         }
 
-                        backl1.Draw(Game1.txtBg3, new Rectangle(Game1.scroll5, 50, 1280, 720), Color.White);                    
-                        backl1.Draw(Game1.txtBg3, new Rectangle(Game1.scroll5+1280, 50, 1280, 720), Color.White);
+                        backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll5, 50, 1280, 720), Color.White);                    
+                        backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll5+1280, 50, 1280, 720), Color.White);
                         backl1.Draw(Game1.txtBg4, new Vector2((float)Game1.projox2, 820f), null, new Color((byte)255, (byte)255, (byte)255, (byte)205), -angleprojo, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
                         for (int i = 1; i < 15; i++)
                         {

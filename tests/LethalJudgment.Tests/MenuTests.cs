@@ -1,0 +1,80 @@
+using LethalJudgment;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace LethalJudgment.Tests
+{
+    /// <summary>Jobs 1 to 4: start, new game, quit, controls picture.</summary>
+    [Collection("Game")]
+    public class MenuTests
+    {
+        readonly GameFixture g;
+        public MenuTests(GameFixture fixture) { g = fixture; }
+
+        [Fact]
+        public void TheIntroEndsInTheMenuWithItsMusic()
+        {
+            g.ToMenu();
+            g.Do(() => { Game1.gamestate = 0; Game1.intro = 0; Game1.viewbgames = 0; Game1.textey = 720; Game1.pausetexte = 0; Game1.viewtexte = 255; });
+            g.WaitUntil(() => Game1.intro == 2);
+            g.WaitUntil(() => Game1.gamestate == 1 && Game1.pausedebut == 0);
+            Assert.Equal(0, Game1.etat_loading);
+            Assert.Equal("intro", Game1.musique.Name);
+        }
+
+        [Fact]
+        public void StartOnThePadBeginsLevelOneWithGetReady()
+        {
+            g.ToMenu();
+            g.Tap(Pad.Start);
+            g.WaitUntil(() => Game1.gamestate == 10);
+            Assert.Equal(1, Game1.level);
+            Assert.True(Game1.levelgetv > 5);
+            Assert.Equal("lethal1", Game1.musique.Name);
+        }
+
+        [Fact]
+        public void EnterBeginsLevelOne()
+        {
+            g.ToMenu();
+            g.TapKey(Keys.Enter);
+            g.WaitUntil(() => Game1.gamestate == 10);
+            Assert.Equal(1, Game1.level);
+        }
+
+        [Fact]
+        public void BackOpensTheQuitPromptBCancelsAExits()
+        {
+            g.ToMenu();
+            g.Tap(Pad.Back);
+            Assert.Equal(1, Game1.confirm);
+            g.Tap(Pad.Start);
+            Assert.Equal(1, Game1.gamestate);
+            g.Tap(Pad.B);
+            Assert.Equal(0, Game1.confirm);
+            g.Tap(Pad.Back);
+            int asked = g.ExitRequests;
+            g.Tap(Pad.A);
+            Assert.True(g.ExitRequests > asked);
+        }
+
+        [Fact]
+        public void EscapeExitsAtAnyTime()
+        {
+            g.NewGame();
+            int asked = g.ExitRequests;
+            g.TapKey(Keys.Escape);
+            Assert.True(g.ExitRequests > asked);
+        }
+
+        [Fact]
+        public void HoldingYShowsTheControls()
+        {
+            g.ToMenu();
+            g.Hold(Pad.Y, true);
+            Assert.Equal(1, Game1.affichecom);
+            g.Hold(Pad.Y, false);
+            Assert.Equal(0, Game1.affichecom);
+        }
+    }
+}
