@@ -87,14 +87,12 @@ namespace LethalJudgment
 
             if (Game1.gamestate == 1)
             {
-                // Every way back to the menu sets etat_loading: restart the menu and its music.
+                // Every way back to the menu sets etat_loading (raz has reset the slide-in): restart the music.
                 if (Game1.etat_loading == 1)
                 {
                     if (Game1.musique != null) Game1.musique.Stop(AudioStopOptions.Immediate);
                     Game1.musique = Game1.sound.GetCue("intro");
                     Game1.musique.Play();
-                    Game1.hdx = Game1.hdx2 = Game1.hdx3 = Game1.hdx4 = Game1.hdx5 = -600;
-                    Game1.transpa = 0; Game1.transpa2 = 0; Game1.transpahd = 255; Game1.transpalogo = 0;
                     Game1.pausedebut = 1;
                     Game1.etat_loading = 0;
                 }
