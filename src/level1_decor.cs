@@ -1120,6 +1120,8 @@ namespace LethalJudgment
                         { // and restart the game sequence
                             // Starting over means clearing state, reloading level 1 and going back
                             // to gamestate 1. The key exit below uses the same sequence.
+                            Game1.combo = 0; Game1.combop = 0;
+                            Game1.score = 0;
                             Game1.raz();
                             Game1.echelle = 0;
                             Game1.gamepause = 150;
@@ -1148,6 +1150,8 @@ namespace LethalJudgment
                         // exit if player pushes Q or B once the delay is over
                         if (Game1.tempotouche == 0)
                         {
+                            Game1.combo = 0; Game1.combop = 0;
+                            Game1.score = 0;
                             Game1.raz();
                             Game1.echelle = 0;
                             Game1.gamepause = 150;

@@ -61,6 +61,8 @@ namespace LethalJudgment
         {
             if (Game1.gamestate == 0)
             {
+                // The loading picture waits for the menu, so the intro is seen.
+                Game1.etat_loading = 0;
                 // Logo in, logo out, text up, a pause, text out, then the menu.
                 if (Game1.intro == 0)
                 {
@@ -81,7 +83,7 @@ namespace LethalJudgment
                 else
                 {
                     Game1.viewtexte -= 5;
-                    if (Game1.viewtexte <= 0) { Game1.viewtexte = 0; Game1.gamestate = 1; }
+                    if (Game1.viewtexte <= 0) { Game1.viewtexte = 0; Game1.gamestate = 1; Game1.etat_loading = 1; }
                 }
             }
 
@@ -135,7 +137,8 @@ namespace LethalJudgment
         {
             if (Game1.gamestate == 0)
             {
-                menusprite.Begin();
+                // Blended as XNA 3.1 did, so the tint's alpha fades the pictures.
+                menusprite.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 if (Game1.intro < 2)
                     menusprite.Draw(Game1.txtbgames, new Rectangle(440, 260, 400, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.viewbgames));
                 else
@@ -145,7 +148,7 @@ namespace LethalJudgment
 
             if (Game1.gamestate == 1)
             {
-                menusprite.Begin();
+                menusprite.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 // The menu picture in five slices of 144 px.
                 int[] slices = { Game1.hdx, Game1.hdx2, Game1.hdx3, Game1.hdx4, Game1.hdx5 };
                 int h = Game1.txtmenunew.Height / 5;

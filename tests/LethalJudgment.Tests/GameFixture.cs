@@ -24,16 +24,21 @@ namespace LethalJudgment.Tests
     /// </summary>
     public class GameFixture : IDisposable
     {
-        class Harness : GameComponent
+        class Harness : DrawableGameComponent
         {
             public int Frames;
             public readonly ConcurrentQueue<Action> Actions = new ConcurrentQueue<Action>();
-            public Harness(Game game) : base(game) { UpdateOrder = -1; }
+            public Action AfterDraw;
+            public Harness(Game game) : base(game) { UpdateOrder = -1; DrawOrder = int.MaxValue; }
             public override void Update(GameTime gameTime)
             {
                 Action a;
                 while (Actions.TryDequeue(out a)) a();
                 Interlocked.Increment(ref Frames);
+            }
+            public override void Draw(GameTime gameTime)
+            {
+                Interlocked.Exchange(ref AfterDraw, null)?.Invoke();
             }
         }
 
@@ -90,6 +95,16 @@ namespace LethalJudgment.Tests
             harness.Actions.Enqueue(() => { try { a(); } catch (Exception x) { e = x; } done.Set(); });
             while (!done.Wait(10)) { Check(); if (Exited) throw new Exception("game exited"); }
             if (e != null) throw new Exception("action failed", e);
+        }
+
+        /// <summary>The colour at (x, y) of the next frame, once every component has drawn it.</summary>
+        public Color PixelAt(int x, int y)
+        {
+            var pixel = new Color[1];
+            var done = new ManualResetEventSlim();
+            harness.AfterDraw = () => { Game.GraphicsDevice.GetBackBufferData(new Rectangle(x, y, 1, 1), pixel, 0, 1); done.Set(); };
+            while (!done.Wait(10)) Check();
+            return pixel[0];
         }
 
         public void WaitFrames(int n)

@@ -15,7 +15,10 @@ namespace LethalJudgment.Tests
         public void TheIntroEndsInTheMenuWithItsMusic()
         {
             g.ToMenu();
-            g.Do(() => { Game1.gamestate = 0; Game1.intro = 0; Game1.viewbgames = 0; Game1.textey = 720; Game1.pausetexte = 0; Game1.viewtexte = 255; });
+            // As at start (etat_loading is 1 from its declaration), the logo near its brightest.
+            g.Do(() => { Game1.gamestate = 0; Game1.intro = 0; Game1.viewbgames = 240; Game1.textey = 720; Game1.pausetexte = 0; Game1.viewtexte = 255; Game1.etat_loading = 1; });
+            // The logo (grey 230), not the loading picture (grey 10), stands at the centre.
+            Assert.True(g.PixelAt(640, 360).R > 100);
             g.WaitUntil(() => Game1.intro == 2);
             g.WaitUntil(() => Game1.gamestate == 1 && Game1.pausedebut == 0);
             Assert.Equal(0, Game1.etat_loading);

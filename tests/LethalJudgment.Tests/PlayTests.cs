@@ -234,14 +234,19 @@ namespace LethalJudgment.Tests
                 g.WaitUntil(() => Game1.gamestate == 10 && Game1.level == 6);
                 int scroll = Game1.scroll;
                 g.WaitUntil(() => Game1.scroll < scroll);
-                g.Do(() => Game1.scroll = -1438);
+                g.Do(() => { Game1.scroll = -1438; Game1.score = 22050; Game1.combo = 3; });
                 g.WaitUntil(() => Game1.gamestate == 1 && Game1.etat_loading == 0);
                 Assert.Equal(1, Game1.level);
+                // The next game starts from nothing, as after a game over.
+                Assert.Equal(0, Game1.score);
+                Assert.Equal(0, Game1.combo);
 
                 Load(6);
                 g.WaitUntil(() => Game1.tempotouche == 0);
+                g.Do(() => Game1.score = 22050);
                 g.Tap(Pad.B);
                 g.WaitUntil(() => Game1.gamestate == 1);
+                Assert.Equal(0, Game1.score);
             }
             finally { g.ToMenu(); }
         }
