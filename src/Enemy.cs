@@ -3840,7 +3840,7 @@ namespace LethalJudgment
             if (Game1.gamestate == 10)
             {
                 //bonus
-                bonus.Begin();
+                bonus.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                 if (Game1.powerup == 1)
                 {
@@ -3869,7 +3869,7 @@ namespace LethalJudgment
                 bonus.End();
 
 
-                enemy1.Begin();
+                enemy1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                 for (a = 1; a < 15; a++)
                 {

@@ -41,7 +41,7 @@ namespace LethalJudgment
         protected float minRotationSpeed, maxRotationSpeed;
         protected float minLifetime, maxLifetime;
         protected float minScale, maxScale;
-        protected BlendState blendState = BlendState.AlphaBlend;
+        protected BlendState blendState = BlendState.NonPremultiplied;
 
         protected ParticleSystem(Game1 game, int howManyEffects)
             : base(game)

@@ -441,20 +441,20 @@ namespace LethalJudgment
             if (Game1.gamestate == 10 & Game1.gameover == 0&&Game1.level !=6)
             {            
                                                       
-                this.traine.Begin();
+                this.traine.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 // zoom_traine is the ship's X, so the rectangle starts at X + 25 - X = 25 and its
                 // width is X. For example, with the ship at X = 400 the trail spans from 25 to
                 // 425, ending 25 pixels into the ship.
                 this.traine.Draw(this.txttraine, new Rectangle((int)Game1.heroxy.X + 25-Game1.zoom_traine, (int)Game1.heroxy.Y + 5, Game1.zoom_traine, 52), new Color((byte)255, (byte)255, (byte)255, (byte)(95)));
                 this.traine.End();
 
-                this.halomoteur.Begin();
+                this.halomoteur.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 // The alpha is 205 plus 1 to 40, so 206 to 245, which makes the halo flicker each
                 // frame.
                 this.halomoteur.Draw(this.txthalomoteur, new Rectangle((int)Game1.heroxy.X - 85, (int)Game1.heroxy.Y - 45, 154, 149), new Color((byte)255, (byte)255, (byte)255, (byte)(205+MyRandomGenerator.NextValue(40))));
                 this.halomoteur.End();
 
-                this.herofume.Begin();
+                this.herofume.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 // On level 3, once the ship is 60 pixels below bloodyy, the exhaust switches to
                 // the second texture with random sizes from 65 to 144.
                 if (Game1.level == 3 && Game1.heroxy.Y > Game1.bloodyy + 60)
@@ -471,13 +471,13 @@ namespace LethalJudgment
                 }
                 this.herofume.End();
 
-                this.heroplane.Begin();                               
+                this.heroplane.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);                               
                 this.heroplane.Draw(Game1.txtheroplane, new Rectangle((int)Game1.heroxy.X, (int)Game1.heroxy.Y, 80, 52), new Color((byte)255, (byte)255, (byte)255, (byte)255));
                 this.heroplane.End();
                
 
                
-                Game1.panel.Begin();
+                Game1.panel.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     Game1.panel.Draw(this.txtpanel, new Rectangle(490, Game1.panely, 350, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
                     // There is one 25-pixel bomb icon per bomb left, starting at x = 690.
                     for (int i = 0; i < Game1.megabombenb; i++) Game1.panel.Draw(Game1.txtmegabombe4, new Rectangle(690 + i * 25, Game1.panely + 28, 25, 25), new Color((byte)255, (byte)255, (byte)255, (byte)255));
@@ -487,12 +487,12 @@ namespace LethalJudgment
                     if (Game1.typearme == 2) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542 + 42 + 42, Game1.panely + 8, 65, 65), new Color((byte)255, (byte)255, (byte)255, (byte)255));                    
                 Game1.panel.End();
 
-                Game1.panellife.Begin();
+                Game1.panellife.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     Game1.panellife.Draw(txtpanellife, new Rectangle(70, Game1.panely, 350, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
                 Game1.panellife.End();
 
 
-                Game1.life.Begin();
+                Game1.life.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 // The loop starts at 1, so lifetemp - 1 bars are drawn, 3 pixels apart from x =
                 // 108.
                 for (int i = 1; i < Game1.lifetemp; i++)
@@ -509,7 +509,7 @@ namespace LethalJudgment
                 Game1.life.End();
 
 
-                this.fontdraw.Begin();
+                this.fontdraw.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 this.fontdraw.DrawString(this.font1, Game1.scorep, v2Pos, Color.White);
                 // Centring assumes about 10 pixels per character. For example, a 20-character name
                 // starts at (1280 - 200) / 2 = 540.
@@ -530,7 +530,7 @@ namespace LethalJudgment
                               
 
 
-                Game1.getready.Begin();
+                Game1.getready.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 if (Game1.levelgetv > 5)
                 {
                     Game1.getready.Draw(Game1.txtlevelpre, new Rectangle(445, 190, 389, 388), new Color((byte)255, (byte)255, (byte)255, (byte)(Game1.levelgetv)));
@@ -541,7 +541,7 @@ namespace LethalJudgment
                 // The level 3 overlay is drawn after the ship and the panels, so it covers them.
                 if (Game1.level == 3) 
                 {
-                    this.traine.Begin();
+                    this.traine.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     this.traine.Draw(Game1.txtbloody, new Rectangle(0, Game1.effet10y, 1280, 820), new Color((byte)255, (byte)255, (byte)255, (byte)255));
 
                     for (int i = 1; i < 60; i++)
@@ -556,7 +556,7 @@ namespace LethalJudgment
 
             if (Game1.gamestate == 20)
             {
-                Game1.getready.Begin();
+                Game1.getready.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                    Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
                     Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll + 1280, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
                     Game1.getready.Draw(Game1.manette, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
@@ -569,7 +569,7 @@ namespace LethalJudgment
             // The final score is hidden while paused so it does not draw over the pause screen.
             if (Game1.gameover > 0 && Game1.gamestate != 20)
             {
-                this.fontdraw.Begin();                
+                this.fontdraw.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);                
                 string txt = "YOUR SCORE:" + Game1.scorep;
                 this.fontdraw.DrawString(this.font1, txt, v3Pos, Color.White);
                 this.fontdraw.End();

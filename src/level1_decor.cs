@@ -1209,7 +1209,7 @@ namespace LethalJudgment
             {
                 if (Game1.level == 1)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     backl1.Draw(Game1.txtBg, new Rectangle(Game1.scroll, Game1.decory1, 1280, 720), Color.White);                
                     backl1.Draw(Game1.txtBg, new Rectangle(Game1.scroll+1280, Game1.decory1, 1280, 720), Color.White);
                     // Alpha 125 + 1..40 gives 126..165. It is re-rolled on every draw, so this
@@ -1261,7 +1261,7 @@ namespace LethalJudgment
                 }
                 if (Game1.level == 2)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     // The normal city layers are drawn only when the big city texture cannot cover
                     // the whole screen, meaning bigville is outside -1280..0.
                     if (Game1.bigville > 0 || Game1.bigville < -1280)
@@ -1343,7 +1343,7 @@ namespace LethalJudgment
                 }
                 if (Game1.level == 3)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     backl1.Draw(Game1.txtBg, new Rectangle(Game1.scroll, Game1.decory1, 1280, 720), Color.White);                
                     backl1.Draw(Game1.txtBg, new Rectangle(Game1.scroll + 1280, Game1.decory1, 1280, 720), Color.White);
 
@@ -1361,7 +1361,7 @@ namespace LethalJudgment
                 }
                 if (Game1.level == 4)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     // The same strip texture is drawn as 16 bands 50 px tall. Bands at the same
                     // distance from the middle share an offset (multis8 at the top and at the
                     // bottom, and so on).
@@ -1428,7 +1428,7 @@ namespace LethalJudgment
                 }
                 if (Game1.level == 5)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     backl1.Draw(Game1.txtBg, new Rectangle(Game1.scroll, 0, 1280, 720), Color.White);                
                     // The three panels are laid end to end at scroll, scroll + 1280 and scroll +
                     // 2560, forming one non-repeating strip.
@@ -1462,7 +1462,7 @@ namespace LethalJudgment
 
                     // Stars use a separate batch after backl1.End(), so they are painted on top of
                     // every background layer.
-                    Game1.starsprite.Begin();
+                    Game1.starsprite.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     for (int i = 1; i < 250; i++)
                     {
                        Game1.starsprite.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i ,2], 1, 1), Color.White);
@@ -1472,7 +1472,7 @@ namespace LethalJudgment
                 }
                 if (Game1.level == 6)
                 {
-                    backl1.Begin();
+                    backl1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     backl1.Draw(Game1.txtBg, new Rectangle(0, 0, 1280, 720), Color.White);                
                     // The two credit pages are stacked vertically 720 px apart and move together
                     // with scroll.
@@ -1482,7 +1482,7 @@ namespace LethalJudgment
                     backl1.Draw(Game1.txteffet2, new Rectangle(1080, 0, 200, 45), Color.White);
                     backl1.End();
 
-                    Game1.starsprite.Begin();
+                    Game1.starsprite.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     for (int i = 1; i < 250; i++)
                     {
                        Game1.starsprite.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), Color.White);

@@ -492,7 +492,7 @@ namespace LethalJudgment
             if (Game1.gamestate == 10 && Game1.gameover == 0 && Game1.level!=6)
             {
                 //******************** Les armes *************************
-                arme1.Begin();
+                arme1.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 for (int i = 1; i < 20; i++)
                 {
                     if (Game1.balle[i].N == 1)
@@ -527,7 +527,7 @@ namespace LethalJudgment
 
                 //************ les armes 2 ************************
 
-                arme2.Begin();
+                arme2.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 for (int i = 1; i < 20; i++)
                 {
                     if (Game1.balle2[i].N == 1)
@@ -567,7 +567,7 @@ namespace LethalJudgment
                 arme2.End();
 
                 //********* Les Rayonts l'arme 3 **************************
-                arme3.Begin();
+                arme3.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 if (Game1.laser == 1)
                 {
                     // The small laser is stretched to 600x15. Its left edge is the tracked
@@ -589,7 +589,7 @@ namespace LethalJudgment
                 arme3.End();
 
                 //************************************************************////
-                pourtour.Begin();
+                pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                 //dessus heros
                 //**** onde de shield
@@ -686,7 +686,7 @@ namespace LethalJudgment
             //G A M E   O V E R
             if (Game1.gameover > 0 && Game1.gamestate!=20)
             {
-                pourtour.Begin();
+                pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 pourtour.Draw(Game1.txtgameover, (new Rectangle(264, 180, 753, 124)), new Color(255, 255, 255, 255));
                 pourtour.Draw(Game1.txtprogress, (new Rectangle(265, 300, 750, 80)), new Color(255, 255, 255, 255));
                 pourtour.Draw(Game1.txtbbutton, (new Rectangle(442, 450, 396, 90)), new Color(255, 255, 255, 255));
@@ -696,14 +696,14 @@ namespace LethalJudgment
             //écran de chargement   
             if (Game1.etat_loading == 1)
             {
-                pourtour.Begin();
+                pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 pourtour.Draw(Game1.txtloading, (new Rectangle(0, 0, 1280, 720)), new Color(255, 255, 255, 255));
                 pourtour.End();
             }
             //*************** Splah Screen ****************
             if (Game1.gamestate==99)
             {
-                pourtour.Begin();
+                pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 pourtour.Draw(Game1.splash, (new Rectangle(0, 0, 1280, 720)), new Color(255, 255, 255, 255));
                 pourtour.End();
             }

@@ -1,3 +1,4 @@
+using System;
 using LethalJudgment;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -34,6 +35,13 @@ namespace LethalJudgment.Tests
             Assert.Equal(1, Game1.level);
             Assert.True(Game1.levelgetv > 5);
             Assert.Equal("lethal1", Game1.musique.Name);
+            // The level picture fades toward the level behind it, as XNA 3.1 blended.
+            var high = g.PixelAt(640, 300);
+            g.WaitUntil(() => Game1.levelgetv < 80);
+            var low = g.PixelAt(640, 300);
+            g.WaitUntil(() => Game1.levelgetv < 5);
+            var back = g.PixelAt(640, 300);
+            Assert.True(Math.Abs(low.R - back.R) < Math.Abs(high.R - back.R), high.R + " " + low.R + " " + back.R);
         }
 
         [Fact]
