@@ -1083,9 +1083,8 @@ namespace LethalJudgment
                             Game1.enemi8[a].X += 8;
                         }
 
-                        // Lower slots grow faster, since the step is 10-a. A slot of 10 or more
-                        // never grows and so never reaches N=2; with spawns limited to slots 1–14,
-                        // slots 10–14 stay stuck that way.
+                        // Lower slots grow faster, since the step is 10-a. Spawns use slots 1–9,
+                        // where the step is at least 1.
                         Game1.enemi8[a].R += (10 - a);
 
                         if (Game1.enemi8[a].R >= 12)
@@ -1313,10 +1312,11 @@ namespace LethalJudgment
                             Game1.enemi13b[a].N = 0;
                         }
 
-                        // The held object is tested for collision even after it has been released.
+                        // The held object is tested for collision even after it has been released,
+                        // but not once it is gone.
                         Rectangle alienRectangle13b = new Rectangle(Game1.enemi13b[a].X, Game1.enemi13b[a].Y, Game1.txtenemy13b.Width, Game1.txtenemy13b.Height);
 
-                        if (Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle13b, Game1.alienData13b) && Game1.toucheshi == 0)
+                        if (Game1.enemi13b[a].N != 0 && Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle13b, Game1.alienData13b) && Game1.toucheshi == 0)
                         {
                             touchealien((int)Game1.heroxy.X, (int)Game1.heroxy.Y);
                             Game1.enemi13b[a].N = 0;
@@ -1326,11 +1326,14 @@ namespace LethalJudgment
                         if (Game1.IntersectPixelsWeapons(alienRectangle13, Game1.alienData13))
                         {
                             Game1.enemi13[a].N = 0;
-                            Game1.enemi13b[a].N = 2;
+                            if (Game1.enemi13b[a].N == 1)
+                            {
+                                Game1.enemi13b[a].N = 2;
+                            }
                             explosealien(Game1.enemi13[a].X, Game1.enemi13[a].Y, 50);
                         }
 
-                        if (Game1.IntersectPixelsWeapons(alienRectangle13b, Game1.alienData13b))
+                        if (Game1.enemi13b[a].N != 0 && Game1.IntersectPixelsWeapons(alienRectangle13b, Game1.alienData13b))
                         {
                             Game1.enemi13b[a].N = 0;
                             explosealien(Game1.enemi13b[a].X, Game1.enemi13b[a].Y, 50);
@@ -1638,9 +1641,7 @@ namespace LethalJudgment
 
                         }
 
-                        // TO picks the path: 1 goes left, 2 goes down, 3 goes up. TO 0 comes from
-                        // the random roll and gives a stationary enemy, which is removed only when
-                        // it is shot.
+                        // TO picks the path: 1 goes left, 2 goes down, 3 goes up.
                         if (Game1.enemi16[a].TO == 1)
                         {
                             Game1.enemi16[a].X -= Game1.enemi16[a].V;
@@ -2665,7 +2666,7 @@ namespace LethalJudgment
                 {
                     // The laser locks onto a random satellite for 250 frames, then turns into a
                     // missile at that height. A new lock needs the missile to have left.
-                    // bosslasertempo can be 0, and slot 0 is never placed by the satellite loops.
+                    // bosslasertempo is 1–14, the slots the satellite loops place.
                     if (Game1.bosslaser == 0 && Game1.bossx < 800 & Game1.missile == 0)
                     {
                         Game1.bosslasertempo = Game1.MyRandom.NextValue(14);
@@ -2856,9 +2857,8 @@ namespace LethalJudgment
                 if (Game1.missile == 1)
                 {
                     Rectangle alienRectangle1 = new Rectangle(Game1.missilex, Game1.missiley, Game1.txtenemy13b.Width, Game1.txtenemy13b.Height);
-                    // The missile uses the enemi13b sprite mask and ignores invulnerability, so it
-                    // hits on every frame of overlap.
-                    if (Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle1, Game1.alienData13b))
+                    // The missile uses the enemi13b sprite mask.
+                    if (Game1.IntersectPixels(heroRectangleleft, Game1.heroData, alienRectangle1, Game1.alienData13b) && Game1.toucheshi == 0)
                     {
                         touchealien((int)Game1.heroxy.X, (int)Game1.heroxy.Y);
                     }
@@ -3284,8 +3284,8 @@ namespace LethalJudgment
                     // formation is on screen at a time. Slot 10 is checked but never filled.
                     if (Game1.enemi2[1].N == 0 && Game1.enemi2[2].N == 0 && Game1.enemi2[3].N == 0 && Game1.enemi2[4].N == 0 && Game1.enemi2[5].N == 0 && Game1.enemi2[6].N == 0 && Game1.enemi2[7].N == 0 && Game1.enemi2[8].N == 0 && Game1.enemi2[9].N == 0 && Game1.enemi2[10].N == 0)
                     {
-                        // tampon is 0 or 1. A value of 1 starts at Y 50 with S=1, which drifts
-                        // down; 0 starts at Y 650 with S=0, which does not drift.
+                        // tampon is 1 or 2. A value of 1 starts at Y 50 with S=1, which drifts
+                        // down; 2 starts at Y 650 with S=2, which drifts up.
                         tampon = Game1.MyRandom.NextValue(2);
 
                         for (a = 1; a < 10; a++)
@@ -3334,8 +3334,7 @@ namespace LethalJudgment
                             Game1.enemi4[a].R = sens;
                             Game1.enemi4[a].N = 1;
                             Game1.enemi4[a].V = 5;
-                            // S is 0 or 1. Only S=1 has a movement branch in Update, so S=0
-                            // enemies stay in place apart from the sway.
+                            // S is 1 or 2: S=1 rises from below the screen, S=2 falls from above.
                             Game1.enemi4[a].S = Game1.MyRandom.NextValue(2);
 
                             if (Game1.enemi4[a].S == 1)
@@ -3431,7 +3430,7 @@ namespace LethalJudgment
 
                 if (type == 9)
                 {
-                    for (a = 1; a < 15; a++)
+                    for (a = 1; a < 10; a++)
                     {
                         if (Game1.enemi8[a].N == 0)
                         {
@@ -3535,7 +3534,7 @@ namespace LethalJudgment
                         {
                             Game1.big2[a].N = 1;
 
-                            // VV is 0 or 1, which sets whether it enters from the right or the
+                            // VV is 1 or 2, which sets whether it enters from the right or the
                             // left edge.
                             Game1.big2[a].VV = Game1.MyRandom.NextValue(2);
 
@@ -3621,7 +3620,7 @@ namespace LethalJudgment
                         {
                             Game1.enemi16[a].N = 1;
 
-                            // TO is drawn from 0–2, so path 3 from the switch is never chosen.
+                            // TO is drawn from 1–3, one of the three paths below.
                             Game1.enemi16[a].TO = Game1.MyRandom.NextValue(3);
 
                             if (Game1.enemi16[a].TO == 1)
@@ -3661,8 +3660,7 @@ namespace LethalJudgment
                             Game1.debristab[a].Y = Game1.MyRandom.NextValue(600);
                             Game1.debristab[a].V = 2 + Game1.MyRandom.NextValue(10);
                             Game1.debristab[a].TO = Game1.MyRandom.NextValue(3);
-                            // TP is drawn from 0–6, so type 7 never appears and type 0 has no
-                            // sprite or hitbox.
+                            // TP is drawn from 1–7, one of the seven debris types.
                             Game1.debristab[a].TP = Game1.MyRandom.NextValue(7);
                         }
                     }
@@ -3695,8 +3693,7 @@ namespace LethalJudgment
                             Game1.asteroid[a].X = 1280 + Game1.MyRandom.NextValue(800);
                             Game1.asteroid[a].Y = Game1.MyRandom.NextValue(700);
                             Game1.asteroid[a].V = 2 + Game1.MyRandom.NextValue(7);
-                            // T is drawn from 0–3, so type 4 is never produced. Type 0 gets no R
-                            // value and is neither drawn nor tested.
+                            // T is drawn from 1–4, one of the four asteroid types.
                             Game1.asteroid[a].T = Game1.MyRandom.NextValue(4);
 
                             if (Game1.asteroid[a].T == 1)

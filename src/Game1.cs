@@ -1006,9 +1006,8 @@ namespace LethalJudgment
           Rectangle rectangleC = new Rectangle(balle2b[z].X, balle2b[z].Y, txtarme2b.Width, txtarme2b.Height);
           if (rectangleA.Intersects(rectangleC))
           {
-            // Unlike the other bullet types, this one does not set typetouche. The caller
-            // therefore sees whatever value the previous hit left there.
             balle2b[z].N = 0;
+            typetouche = 14;
             return true;
           }
         }
@@ -1183,6 +1182,7 @@ namespace LethalJudgment
           if (IntersectPixels(rectangleC, arme2bData, rectangleA, dataA))
           {
             balle2b[z].N = 0;
+            typetouche = 14;
             return true;
           }
         }
@@ -1280,9 +1280,7 @@ namespace LethalJudgment
         Rectangle rectangleP = new Rectangle((int)heroxy.X - 190, (int)heroxy.Y - 204, 480, 480);
         if (rectangleA.Intersects(rectangleP) && bigfirep == 0)
         {
-          // Here a megabombe hit leaves bigfirep at 0 instead of 5, so no cooldown starts. The
-          // bomb can register on every call while it lasts.
-          bigfirep = 0;
+          bigfirep = 5;
           typetouche = 13;
           return true;
         }

@@ -193,6 +193,32 @@ namespace LethalJudgment.Tests
                         Assert.Equal(10, Game1.gamestate);
                     }
                 }
+
+                // A level 2 carrier whose held object is gone: the object neither hurts nor falls again.
+                Load(2);
+                g.Do(() =>
+                {
+                    Game1.nblife = 91; Game1.toucheshi = 0;
+                    Game1.enemi13[1].N = 1; Game1.enemi13[1].X = (int)Game1.heroxy.X + 300; Game1.enemi13[1].Y = (int)Game1.heroxy.Y;
+                    Game1.enemi13[1].V = 0; Game1.enemi13[1].R = -1000;
+                    Game1.enemi13b[1].N = 0; Game1.enemi13b[1].R = 25; Game1.enemi13b[1].X = (int)Game1.heroxy.X + 20; Game1.enemi13b[1].Y = (int)Game1.heroxy.Y + 20;
+                });
+                g.WaitFrames(10);
+                Assert.Equal(91, Game1.nblife);
+                g.Hold(Pad.A, true);
+                g.WaitUntil(() => Game1.enemi13[1].N == 0);
+                Assert.Equal(0, Game1.enemi13b[1].N);
+                g.Hold(Pad.A, false);
+
+                // The level 5 boss's missile hits once, then the ship's invulnerability holds.
+                Load(5);
+                g.Do(() =>
+                {
+                    Game1.nblife = 91; Game1.toucheshi = 0;
+                    Game1.missile = 1; Game1.missilex = (int)Game1.heroxy.X + 100; Game1.missiley = (int)Game1.heroxy.Y + 20;
+                });
+                g.WaitUntil(() => Game1.missile == 0);
+                Assert.Equal(81, Game1.nblife);
             }
             finally { g.ToMenu(); }
         }

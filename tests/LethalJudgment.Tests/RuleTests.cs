@@ -56,6 +56,12 @@ namespace LethalJudgment.Tests
                 Assert.Equal(8, Game1.typetouche);
                 Assert.False(Game1.IntersectPixelsWeapons(target, data));
                 Game1.bigfire = 0; Game1.bigfirep = 0;
+
+                // A shot going up leaves its own code, not the beam's from the hit before.
+                Game1.typetouche = 9;
+                Game1.balle2b[2].N = 1; Game1.balle2b[2].X = 310; Game1.balle2b[2].Y = 310;
+                Assert.True(Game1.IntersectPixelsWeapons(target, data));
+                Assert.Equal(14, Game1.typetouche);
             });
         }
 
@@ -72,6 +78,12 @@ namespace LethalJudgment.Tests
                 Assert.True(Game1.IntersectPixelsWeaponsBig(target, Fill(90 * 47, Color.White)));
                 Assert.Equal(0, Game1.balle2[4].N);
                 Assert.Equal(2, Game1.typetouche);
+
+                // The mega bomb starts the shared cooldown here too.
+                Game1.megabombe = 1; Game1.bigfirep = 0; Game1.heroxy = new Vector2(300, 300);
+                Assert.True(Game1.IntersectPixelsWeaponsBig(target, Fill(90 * 47, Color.White)));
+                Assert.False(Game1.IntersectPixelsWeaponsBig(target, Fill(90 * 47, Color.White)));
+                Game1.megabombe = 0; Game1.bigfirep = 0;
             });
         }
 
