@@ -38,8 +38,8 @@ namespace LethalJudgment
       get { return spriteBatch; }
     }
 
-    //Les structures de donn√©es
-    #region Les structures de donn√©es
+    //Les structures de données
+    #region Les structures de données
     public struct bulletstruct
     {
       public int N;
@@ -136,7 +136,7 @@ namespace LethalJudgment
     }
     #endregion
 
-    #region Les donn√©es
+    #region Les données
 
     public static Rectangle sourceRectimpact;
     public static Rectangle destinationRectimpact;
@@ -690,7 +690,7 @@ namespace LethalJudgment
     protected override void Initialize()
     {
       #region Les gestionnaires audios
-      //Le constructeur audio. c'est la base c'est √ßa qui teste si le dossier audio existe.
+      //Le constructeur audio. c'est la base c'est ça qui teste si le dossier audio existe.
       audio = new Microsoft.Xna.Framework.Audio.AudioEngine(@"Content\audio\lethalhd.xgs");
       //Charge le banc principal.
       wave = new Microsoft.Xna.Framework.Audio.WaveBank(audio, @"Content\audio\Wave Bank.xwb");
@@ -757,7 +757,7 @@ namespace LethalJudgment
     /// all of your content.
     /// </summary>
     /// 
-    //M√©thode visiblement facultative
+    //Méthode visiblement facultative
     protected override void LoadContent()
     {
       // Default size of one impact frame, 45 by 43 pixels.
@@ -829,7 +829,7 @@ namespace LethalJudgment
           }
         }
 
-        // Permet d'√©teindre le jeu avec le bouton Esc.
+        // Permet d'éteindre le jeu avec le bouton Esc.
         if (Keyboard.GetState().IsKeyDown(Keys.Escape))
           this.Exit();
 
@@ -855,7 +855,7 @@ namespace LethalJudgment
             }
         }
 
-        //Permet de faire recommencer le jeau au tout d√©but :D
+        //Permet de faire recommencer le jeau au tout début :D
         if (Keyboard.GetState().IsKeyDown(Keys.Enter) && tempotouche == 0 && gamestate == 1)
         {
           raz();
