@@ -4293,17 +4293,17 @@ namespace LethalJudgment
                 {
                     if (Game1.barre.TP == 1)
                     {
-                        enemy1.Draw(Game1.txtbarre1, new Rectangle((int)(Game1.barre.X), 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre1, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
                     }
 
                     if (Game1.barre.TP == 2)
                     {
-                        enemy1.Draw(Game1.txtbarre2, new Rectangle((int)(Game1.barre.X), 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre2, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
                     }
 
                     if (Game1.barre.TP == 3)
                     {
-                        enemy1.Draw(Game1.txtbarre3, new Rectangle((int)(Game1.barre.X), 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre3, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
                     }
 
                 }

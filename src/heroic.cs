@@ -445,7 +445,7 @@ namespace LethalJudgment
                 // zoom_traine is the ship's X, so the rectangle starts at X + 25 - X = 25 and its
                 // width is X. For example, with the ship at X = 400 the trail spans from 25 to
                 // 425, ending 25 pixels into the ship.
-                this.traine.Draw(this.txttraine, new Rectangle((int)Game1.heroxy.X + 25-Game1.zoom_traine, (int)Game1.heroxy.Y + 5, Game1.zoom_traine, 52), new Color((byte)255, (byte)255, (byte)255, (byte)(95)));
+                this.traine.Draw(this.txttraine, new Rectangle((int)Game1.heroxy.X + 25-Game1.zoom_traine, (int)Game1.heroxy.Y + 5, Game1.zoom_traine, 52), new Color((byte)255, (byte)255, (byte)255, (byte)95));
                 this.traine.End();
 
                 this.halomoteur.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
@@ -533,8 +533,8 @@ namespace LethalJudgment
                 Game1.getready.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 if (Game1.levelgetv > 5)
                 {
-                    Game1.getready.Draw(Game1.txtlevelpre, new Rectangle(445, 190, 389, 388), new Color((byte)255, (byte)255, (byte)255, (byte)(Game1.levelgetv)));
-                    Game1.getready.Draw(Game1.txtgetready, new Rectangle(Game1.getzx, Game1.getzy, Game1.getzz1, Game1.getzz2), new Color((byte)255, (byte)255, (byte)255, (byte)(Game1.levelgetv)));
+                    Game1.getready.Draw(Game1.txtlevelpre, new Rectangle(445, 190, 389, 388), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.levelgetv));
+                    Game1.getready.Draw(Game1.txtgetready, new Rectangle(Game1.getzx, Game1.getzy, Game1.getzz1, Game1.getzz2), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.levelgetv));
                 }
                 Game1.getready.End(); 
 

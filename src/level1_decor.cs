@@ -53,7 +53,7 @@ namespace LethalJudgment
         private int voiturey2 = 655;
         private int voiturex3 = 1280;
         private int voiturey3 = 680;
-        public level1_decor(Game1 game, ContentManager content, GraphicsDeviceManager graphics) : base((Microsoft.Xna.Framework.Game)game)
+        public level1_decor(Game1 game, ContentManager content, GraphicsDeviceManager graphics) : base(game)
         {
             m_game = game;
             m_content = content;
@@ -140,8 +140,8 @@ namespace LethalJudgment
                     
                     // The hero starts at (150, 350) in every level except level 2, which keeps the
                     // position it already had.
-                    Game1.heroxy.X = (float)150;
-                    Game1.heroxy.Y = (float)350;
+                    Game1.heroxy.X = 150;
+                    Game1.heroxy.Y = 350;
 
                     // The running cue is stopped before the slot is replaced. The new cue comes
                     // fresh from GetCue, because an XACT cue cannot be played again once it has
@@ -278,8 +278,8 @@ namespace LethalJudgment
                     Game1.bigData2 = new Color[Game1.txtbig2.Width * Game1.txtbig2.Height];
                     Game1.txtbig2.GetData(Game1.bigData2);
 
-                    Game1.heroxy.X = (float)150;
-                    Game1.heroxy.Y = (float)350;
+                    Game1.heroxy.X = 150;
+                    Game1.heroxy.Y = 350;
 
                     Game1.musique.Stop(AudioStopOptions.Immediate);
                     Game1.musique = Game1.sound.GetCue("lethal3");
@@ -334,8 +334,8 @@ namespace LethalJudgment
                     Game1.satData1 = new Color[Game1.txtsat.Width * Game1.txtsat.Height];
                     Game1.txtsat.GetData(Game1.satData1);
 
-                    Game1.heroxy.X = (float)150;
-                    Game1.heroxy.Y = (float)350;
+                    Game1.heroxy.X = 150;
+                    Game1.heroxy.Y = 350;
 
                     Game1.musique.Stop(AudioStopOptions.Immediate);
                     Game1.musique = Game1.sound.GetCue("level4");
@@ -410,8 +410,8 @@ namespace LethalJudgment
                     Game1.musique = Game1.sound.GetCue("lethal1");
                     Game1.musique.Play();
 
-                    Game1.heroxy.X = (float)150;
-                    Game1.heroxy.Y = (float)350;
+                    Game1.heroxy.X = 150;
+                    Game1.heroxy.Y = 350;
 
                     Game1.etat_loading = 0;
                     Game1.gamestate = 10;
@@ -432,8 +432,8 @@ namespace LethalJudgment
                     Game1.musique = Game1.sound.GetCue("intro");
                     Game1.musique.Play();
 
-                    Game1.heroxy.X = (float)150;
-                    Game1.heroxy.Y = (float)350;
+                    Game1.heroxy.X = 150;
+                    Game1.heroxy.Y = 350;
 
                     Game1.etat_loading = 0;
                     Game1.gamestate = 10;
@@ -539,7 +539,7 @@ namespace LethalJudgment
 
                     // Bobs the lava surface around effet2y. 2*sin(...) lies in -2..2 and is
                     // truncated to an int, so effet1y stays between effet2y - 7 and effet2y - 3.
-                    Game1.effet1y = Game1.effet2y + (int)(2.0 * Math.Sin((double)Game1.ballo * 3.14 * 70.0)) - 5;
+                    Game1.effet1y = Game1.effet2y + (int)(2.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
                     // Lava smoke is spawned and animated only while effet2y is at or above...
                     // numerically at most 509. Above that value the particles freeze in place and
                     // Draw still shows the active ones.
@@ -794,7 +794,7 @@ namespace LethalJudgment
                 {
                     // While the hero is more than 60 px below the blood surface, it is pushed down
                     // 1 px per frame, but never past y 680.
-                    if (Game1.heroxy.Y > (float)(Game1.bloodyy+60))
+                    if (Game1.heroxy.Y > Game1.bloodyy + 60)
                     {
                         if (Game1.heroxy.Y < 680f)
                         {
@@ -863,7 +863,7 @@ namespace LethalJudgment
                     }
                     // Same bobbing formula as the level 1 lava: effet10y stays between bloodyy - 7
                     // and bloodyy - 3.
-                    Game1.effet10y = Game1.bloodyy + (int)(2.0 * Math.Sin((double)Game1.ballo * 3.14 * 70.0)) - 5;
+                    Game1.effet10y = Game1.bloodyy + (int)(2.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
                     if (Game1.bloodyy < 720)
                     {
                         // There is no break here, so every free slot among 1..59 is refilled in
@@ -1240,7 +1240,7 @@ namespace LethalJudgment
                         {
                             // rock1 turns around the point (65, 45) in its own pixels, and all
                             // rock1 sprites share the same angle.
-                            backl1.Draw(Game1.txteffet1, new Vector2((float)Game1.debris[i].X, (float)Game1.debris[i].Y), null, Color.White, effetangle, new Vector2(65f, 45f), 1f, SpriteEffects.None, 0.5f);
+                            backl1.Draw(Game1.txteffet1, new Vector2(Game1.debris[i].X, Game1.debris[i].Y), null, Color.White, effetangle, new Vector2(65f, 45f), 1f, SpriteEffects.None, 0.5f);
                         }
                         if (Game1.debris[i].S == 2)
                         {
@@ -1277,7 +1277,7 @@ namespace LethalJudgment
                         backl1.Draw(Game1.txtBg3, new Rectangle(Game1.scroll4+1280, 0, 1280, 720), Color.White);                    
                         // The searchlight turns around (200, 1400) in texture pixels, a point near
                         // its base. The beam therefore swings from a pivot below the screen.
-                        backl1.Draw(Game1.txtBg4, new Vector2((float)Game1.projox, 620f), null, new Color((byte)255, (byte)255, (byte)255, (byte)205), angleprojo, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
+                        backl1.Draw(Game1.txtBg4, new Vector2(Game1.projox, 620f), null, new Color((byte)255, (byte)255, (byte)255, (byte)205), angleprojo, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
                         if (Game1.hugeship == 1)
                         {
                             backl1.Draw(Game1.txtbig1b, new Rectangle(Game1.hugeshipy, -50, 1350, 384), Color.White);
@@ -1285,7 +1285,7 @@ namespace LethalJudgment
 
                         backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll5, 50, 1280, 720), Color.White);                    
                         backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll5+1280, 50, 1280, 720), Color.White);
-                        backl1.Draw(Game1.txtBg4, new Vector2((float)Game1.projox2, 820f), null, new Color((byte)255, (byte)255, (byte)255, (byte)205), -angleprojo, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
+                        backl1.Draw(Game1.txtBg4, new Vector2(Game1.projox2, 820f), null, new Color((byte)255, (byte)255, (byte)255, (byte)205), -angleprojo, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
                         for (int i = 1; i < 15; i++)
                         {
                             if (Game1.enemi8[i].N == 1)
@@ -1308,7 +1308,7 @@ namespace LethalJudgment
   
                         backl1.Draw(Game1.txtBg6, new Rectangle(Game1.scroll2, 250, 1280, 500), Color.White);                    
                         backl1.Draw(Game1.txtBg6, new Rectangle(Game1.scroll2+1280, 250, 1280, 500), Color.White);
-                        backl1.Draw(Game1.txtBg4, new Vector2((float)Game1.projox3, 850f), null, new Color((byte)255, (byte)255, (byte)255, (byte)105), angleprojo2, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
+                        backl1.Draw(Game1.txtBg4, new Vector2(Game1.projox3, 850f), null, new Color((byte)255, (byte)255, (byte)255, (byte)105), angleprojo2, new Vector2(200f, 1400f), 1f, SpriteEffects.None, 0.5f);
                         backl1.Draw(Game1.txteffet6, new Rectangle(voiturex3, voiturey3, 69, 35), Color.White);
                         backl1.Draw(Game1.txteffet6, new Rectangle(voiturex2, voiturey2, 69, 35), Color.White);
                         backl1.Draw(Game1.txteffet5, new Rectangle(voiturex, voiturey, 99, 41), Color.White);
@@ -1455,7 +1455,7 @@ namespace LethalJudgment
                         {
                             // Smoke turns around the point (128, 128), the centre of a 256 px
                             // sprite, at 60% opacity (alpha 155).
-                            backl1.Draw(Game1.txteffet1, new Vector2((float)Game1.fumspace[i].X, (float)Game1.fumspace[i].Y), null, new Color((byte)255, (byte)255, (byte)255, (byte)155), Game1.anglefumspace, new Vector2(128f, 128f), new Vector2(1f, 1f), SpriteEffects.None, 0.5f);
+                            backl1.Draw(Game1.txteffet1, new Vector2(Game1.fumspace[i].X, Game1.fumspace[i].Y), null, new Color((byte)255, (byte)255, (byte)255, (byte)155), Game1.anglefumspace, new Vector2(128f, 128f), new Vector2(1f, 1f), SpriteEffects.None, 0.5f);
                         }
                     }
                     backl1.End();
