@@ -3872,30 +3872,30 @@ namespace LethalJudgment
                 {
                     if (Game1.enemi1[a].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy1, new Rectangle(Game1.enemi1[a].X, Game1.enemi1[a].Y, 90, 47), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy1, new Rectangle(Game1.enemi1[a].X, Game1.enemi1[a].Y, 90, 47), Color.White);
                     }
 
 
                     if (Game1.enemi2[a].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy2, new Rectangle(Game1.enemi2[a].X, Game1.enemi2[a].Y, 92, 75), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy2, new Rectangle(Game1.enemi2[a].X, Game1.enemi2[a].Y, 92, 75), Color.White);
                     }
 
 
                     if (Game1.enemi4[a].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy4, new Rectangle(Game1.enemi4[a].X, Game1.enemi4[a].Y, 92, 75), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy4, new Rectangle(Game1.enemi4[a].X, Game1.enemi4[a].Y, 92, 75), Color.White);
                     }
 
                     if (Game1.enemi7[a].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy7, new Rectangle(Game1.enemi7[a].X, Game1.enemi7[a].Y, Game1.enemi7[a].Z1, Game1.enemi7[a].Z2), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy7, new Rectangle(Game1.enemi7[a].X, Game1.enemi7[a].Y, Game1.enemi7[a].Z1, Game1.enemi7[a].Z2), Color.White);
                     }
 
 
                     if (Game1.enemi8[a].N == 2)
                     {
-                        enemy1.Draw(Game1.txtenemy8, new Rectangle(Game1.enemi8[a].X, Game1.enemi8[a].Y, Game1.enemi8[a].Z1, Game1.enemi8[a].Z2), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy8, new Rectangle(Game1.enemi8[a].X, Game1.enemi8[a].Y, Game1.enemi8[a].Z1, Game1.enemi8[a].Z2), Color.White);
                     }
 
                 }
@@ -3912,28 +3912,28 @@ namespace LethalJudgment
                             enemy1.Draw(Game1.txtshield, new Rectangle(Game1.enemi3[a1].X - 47, Game1.enemi3[a1].Y - 55, 160, 160), new Color(255, 255, 255, 55));
 
                         }
-                        enemy1.Draw(Game1.txtenemy3, new Rectangle(Game1.enemi3[a1].X, Game1.enemi3[a1].Y, 90, 47), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy3, new Rectangle(Game1.enemi3[a1].X, Game1.enemi3[a1].Y, 90, 47), Color.White);
                     }
 
                     if (Game1.enemi5[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy5, new Rectangle(Game1.enemi5[a1].X, Game1.enemi5[a1].Y, Game1.enemi5[a1].Z1, Game1.enemi5[a1].Z2), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy5, new Rectangle(Game1.enemi5[a1].X, Game1.enemi5[a1].Y, Game1.enemi5[a1].Z1, Game1.enemi5[a1].Z2), Color.White);
                     }
 
                     if (Game1.enemi13b[a1].N == 1 || Game1.enemi13b[a1].N == 2)
                     {
-                        enemy1.Draw(Game1.txtenemy13b, new Rectangle(Game1.enemi13b[a1].X + 10, Game1.enemi13b[a1].Y, 45, 33), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy13b, new Rectangle(Game1.enemi13b[a1].X + 10, Game1.enemi13b[a1].Y, 45, 33), Color.White);
                     }
 
                     if (Game1.enemi13[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy13, new Rectangle(Game1.enemi13[a1].X, Game1.enemi13[a1].Y, 90, 68), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy13, new Rectangle(Game1.enemi13[a1].X, Game1.enemi13[a1].Y, 90, 68), Color.White);
                     }
 
                     if (Game1.enemi16[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy16b, new Vector2(Game1.enemi16[a1].X + 66, Game1.enemi16[a1].Y + 68), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(127, 128), 1.0f, SpriteEffects.None, 0.5f);
-                        enemy1.Draw(Game1.txtenemy16, new Rectangle(Game1.enemi16[a1].X, Game1.enemi16[a1].Y, 120, 123), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy16b, new Vector2(Game1.enemi16[a1].X + 66, Game1.enemi16[a1].Y + 68), null, Color.White, Game1.anglee16, new Vector2(127, 128), 1.0f, SpriteEffects.None, 0.5f);
+                        enemy1.Draw(Game1.txtenemy16, new Rectangle(Game1.enemi16[a1].X, Game1.enemi16[a1].Y, 120, 123), Color.White);
 
                     }
                 }
@@ -3943,18 +3943,18 @@ namespace LethalJudgment
                 {
                     if (Game1.bulle1[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy14, new Rectangle(Game1.bulle1[a1].X, Game1.bulle1[a1].Y, 200, 198), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy14, new Rectangle(Game1.bulle1[a1].X, Game1.bulle1[a1].Y, 200, 198), Color.White);
                     }
 
                     if (Game1.bulle2[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy15, new Rectangle(Game1.bulle2[a1].X, Game1.bulle2[a1].Y, 70, 69), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy15, new Rectangle(Game1.bulle2[a1].X, Game1.bulle2[a1].Y, 70, 69), Color.White);
 
                     }
 
                     if (Game1.bulle3[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy15, new Rectangle(Game1.bulle3[a1].X, Game1.bulle3[a1].Y, 70, 69), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy15, new Rectangle(Game1.bulle3[a1].X, Game1.bulle3[a1].Y, 70, 69), Color.White);
                     }
                 }
 
@@ -3964,11 +3964,11 @@ namespace LethalJudgment
 
                     if (Game1.level == 1)
                     {
-                        enemy1.Draw(Game1.txtboss_ext1, new Rectangle(Game1.bossx + 720, Game1.bossy + 75, 374, 307), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 963, 369), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 689, Game1.bossy + 117, 132, 91), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtboss_ext1, new Rectangle(Game1.bossx + 720, Game1.bossy + 75, 374, 307), Color.White);
+                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 963, 369), Color.White);
+                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 689, Game1.bossy + 117, 132, 91), Color.White);
                         enemy1.Draw(Game1.txtboss_ext3, new Vector2(Game1.bossx + 753, Game1.bossy + 165), null, new Color((byte)255, (byte)255, (byte)255, (byte)Game1.boss_tirv), angle, new Vector2(128, 128), 1.0f, SpriteEffects.None, 0.5f);
-                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), Color.White);
 
                         if (Game1.impact1 > 4)
                         {
@@ -3989,19 +3989,19 @@ namespace LethalJudgment
                         // One 3-px bar for every 5 life points. Example: 100 life draws 19 bars.
                         for (a = 1; a < Game1.bosslife / 5; a++)
                         {
-                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), new Color(255, 255, 255, 255));
+                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), Color.White);
                         }
 
                         if (Game1.bosstir == 1)
                         {
-                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), Color.White);
                         }
                     }
                 }
 
                 if (Game1.boss == 3)
                 {
-                    enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), new Color(255, 255, 255, 255));
+                    enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), Color.White);
                 }
 
 
@@ -4010,13 +4010,13 @@ namespace LethalJudgment
                     if (Game1.level == 2)
                     {
 
-                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 248, 402), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 22, Game1.bossy + 50, 44, 100), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 248, 402), Color.White);
+                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 22, Game1.bossy + 50, 44, 100), Color.White);
+                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), Color.White);
 
                         for (a = 1; a < Game1.bosslife / 5; a++)
                         {
-                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), new Color(255, 255, 255, 255));
+                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), Color.White);
                         }
 
 
@@ -4026,18 +4026,18 @@ namespace LethalJudgment
                         {
                             if (Game1.bosslife >= 100)
                             {
-                                enemy1.Draw(Game1.txtsat, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), new Color(255, 255, 255, 255));
+                                enemy1.Draw(Game1.txtsat, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), Color.White);
                             }
                             else
                             {
-                                enemy1.Draw(Game1.txteffet10, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), new Color(255, 255, 255, 255));
+                                enemy1.Draw(Game1.txteffet10, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), Color.White);
                             }
                         }
 
 
                         if (Game1.bosstir == 1)
                         {
-                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), Color.White);
                         }
                     }
                 }
@@ -4047,44 +4047,44 @@ namespace LethalJudgment
                 {
                     if (Game1.level == 5)
                     {
-                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 600, 617), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtboss, new Rectangle(Game1.bossx, Game1.bossy, 600, 617), Color.White);
 
-                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 305, Game1.bossy + 1, 147, 167), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtboss_hit, new Rectangle(Game1.bossx + 305, Game1.bossy + 1, 147, 167), Color.White);
+                        enemy1.Draw(Game1.txtboss_ext2, new Rectangle(50, 665, 233, 37), Color.White);
 
 
                         for (a = 1; a < Game1.bosslife / 5; a++)
                         {
-                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), new Color(255, 255, 255, 255));
+                            enemy1.Draw(heroic.txtlife, new Rectangle(152 + a * 3, 678, 3, 11), Color.White);
                         }
 
                         for (a = 1; a < 15; a++)
                         {
                             if (Game1.bosslife >= 100)
                             {
-                                enemy1.Draw(Game1.txtsat, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), new Color(255, 255, 255, 255));
+                                enemy1.Draw(Game1.txtsat, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), Color.White);
                             }
                             else
                             {
-                                enemy1.Draw(Game1.txteffet9, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), new Color(255, 255, 255, 255));
+                                enemy1.Draw(Game1.txteffet9, new Rectangle(Game1.sat[a].X, Game1.sat[a].Y, 70, 70), Color.White);
                             }
                         }
 
 
                         if (Game1.bosstir == 1)
                         {
-                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtboss_tir, new Rectangle(Game1.bosstirx, Game1.bosstiry, 300, 167), Color.White);
                         }
 
                         if (Game1.bosslaser == 1)
                         {
-                            enemy1.Draw(Game1.txteffet10, new Rectangle(Game1.bosslaserx, Game1.bosslasery, 1280, 20), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txteffet10, new Rectangle(Game1.bosslaserx, Game1.bosslasery, 1280, 20), Color.White);
                         }
 
 
                         if (Game1.missile == 1)
                         {
-                            enemy1.Draw(Game1.txtenemy13b, new Rectangle(Game1.missilex, Game1.missiley, 120, 31), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtenemy13b, new Rectangle(Game1.missilex, Game1.missiley, 120, 31), Color.White);
                         }
 
                     }
@@ -4095,7 +4095,7 @@ namespace LethalJudgment
                 {
                     if (Game1.echelle >= 12000)
                     {
-                        enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), Color.White);
                     }
                 }
 
@@ -4104,7 +4104,7 @@ namespace LethalJudgment
                 {
                     if (Game1.echelle >= 6000)
                     {
-                        enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtcleared, new Rectangle(0, 255, 1280, 250), Color.White);
                     }
                 }
 
@@ -4114,15 +4114,15 @@ namespace LethalJudgment
                 {
                     if (Game1.bullet[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtammoenemy, new Rectangle(Game1.bullet[a1].X, Game1.bullet[a1].Y, 22, 22), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtammoenemy, new Rectangle(Game1.bullet[a1].X, Game1.bullet[a1].Y, 22, 22), Color.White);
                     }
 
                     if (Game1.bullet2[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X1, Game1.bullet2[a1].Y1, 35, 35), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X2, Game1.bullet2[a1].Y2, 35, 35), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X3, Game1.bullet2[a1].Y3, 35, 35), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X4, Game1.bullet2[a1].Y4, 35, 35), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X1, Game1.bullet2[a1].Y1, 35, 35), Color.White);
+                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X2, Game1.bullet2[a1].Y2, 35, 35), Color.White);
+                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X3, Game1.bullet2[a1].Y3, 35, 35), Color.White);
+                        enemy1.Draw(Game1.txtammoenemy2, new Rectangle(Game1.bullet2[a1].X4, Game1.bullet2[a1].Y4, 35, 35), Color.White);
                     }
 
 
@@ -4145,11 +4145,11 @@ namespace LethalJudgment
                 {
                     if (Game1.big1[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtbig1, new Rectangle(Game1.big1[a1].X, Game1.big1[a1].Y, 300, 211), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbig1, new Rectangle(Game1.big1[a1].X, Game1.big1[a1].Y, 300, 211), Color.White);
 
                         if (Game1.big1[a1].TO > 0)
                         {
-                            enemy1.Draw(Game1.txtbig1b, new Rectangle(Game1.big1[a1].X, Game1.big1[a1].Y, 300, 211), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtbig1b, new Rectangle(Game1.big1[a1].X, Game1.big1[a1].Y, 300, 211), Color.White);
                         }
                     }
                 }
@@ -4159,22 +4159,22 @@ namespace LethalJudgment
                 {
                     if (Game1.enemi9[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy9, new Rectangle(Game1.enemi9[a1].X, Game1.enemi9[a1].Y, 80, 80), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy9, new Rectangle(Game1.enemi9[a1].X, Game1.enemi9[a1].Y, 80, 80), Color.White);
                     }
 
                     if (Game1.enemi10[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy10, new Rectangle(Game1.enemi10[a1].X, Game1.enemi10[a1].Y, 80, 80), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy10, new Rectangle(Game1.enemi10[a1].X, Game1.enemi10[a1].Y, 80, 80), Color.White);
                     }
 
                     if (Game1.enemi9[a1].R > 0)
                     {
-                        enemy1.Draw(Game1.txtenemy11, new Rectangle(Game1.enemi9[a1].S, Game1.enemi9[a1].T, 65, 105), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy11, new Rectangle(Game1.enemi9[a1].S, Game1.enemi9[a1].T, 65, 105), Color.White);
                     }
 
                     if (Game1.enemi10[a1].R > 0)
                     {
-                        enemy1.Draw(Game1.txtenemy11, new Rectangle(Game1.enemi10[a1].S, Game1.enemi10[a1].T, 65, 105), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy11, new Rectangle(Game1.enemi10[a1].S, Game1.enemi10[a1].T, 65, 105), Color.White);
                     }
 
                 }
@@ -4186,37 +4186,37 @@ namespace LethalJudgment
                     {
                         if (Game1.debristab[a1].TP == 1)
                         {
-                            enemy1.Draw(Game1.txtdebris1, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris1.Width, Game1.txtdebris1.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris1, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris1.Width, Game1.txtdebris1.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 2)
                         {
-                            enemy1.Draw(Game1.txtdebris2, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris2.Width, Game1.txtdebris2.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris2, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris2.Width, Game1.txtdebris2.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 3)
                         {
-                            enemy1.Draw(Game1.txtdebris3, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris3.Width, Game1.txtdebris3.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris3, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris3.Width, Game1.txtdebris3.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 4)
                         {
-                            enemy1.Draw(Game1.txtdebris4, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris4.Width, Game1.txtdebris4.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris4, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris4.Width, Game1.txtdebris4.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 5)
                         {
-                            enemy1.Draw(Game1.txtdebris5, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris5.Width, Game1.txtdebris5.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris5, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris5.Width, Game1.txtdebris5.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 6)
                         {
-                            enemy1.Draw(Game1.txtdebris6, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris6.Width, Game1.txtdebris6.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris6, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris6.Width, Game1.txtdebris6.Height), Color.White);
                         }
 
                         if (Game1.debristab[a1].TP == 7)
                         {
-                            enemy1.Draw(Game1.txtdebris7, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris7.Width, Game1.txtdebris7.Height), new Color(255, 255, 255, 255));
+                            enemy1.Draw(Game1.txtdebris7, new Rectangle(Game1.debristab[a1].X, Game1.debristab[a1].Y, Game1.txtdebris7.Width, Game1.txtdebris7.Height), Color.White);
                         }
                     }
                 }
@@ -4229,7 +4229,7 @@ namespace LethalJudgment
 
                     if (Game1.enemi12[a1].N == 1)
                     {
-                        enemy1.Draw(Game1.txtenemy12, new Rectangle(Game1.enemi12[a1].X, Game1.enemi12[a1].Y, 85, 44), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtenemy12, new Rectangle(Game1.enemi12[a1].X, Game1.enemi12[a1].Y, 85, 44), Color.White);
                     }
 
                     if (Game1.asteroid[a1].N == 1)
@@ -4237,22 +4237,22 @@ namespace LethalJudgment
 
                         if (Game1.asteroid[a1].T == 1)
                         {
-                            enemy1.Draw(Game1.txtdebris1, new Vector2(Game1.asteroid[a1].X + 75, Game1.asteroid[a1].Y + 89), null, new Color(255, 255, 255, 255), Game1.anglefumspace, new Vector2(75, 89), new Vector2(1, 1), SpriteEffects.None, 0.5f);
+                            enemy1.Draw(Game1.txtdebris1, new Vector2(Game1.asteroid[a1].X + 75, Game1.asteroid[a1].Y + 89), null, Color.White, Game1.anglefumspace, new Vector2(75, 89), Vector2.One, SpriteEffects.None, 0.5f);
                         }
 
                         if (Game1.asteroid[a1].T == 2)
                         {
-                            enemy1.Draw(Game1.txtdebris2, new Vector2(Game1.asteroid[a1].X + 38, Game1.asteroid[a1].Y + 39), null, new Color(255, 255, 255, 255), Game1.anglefumspace, new Vector2(38, 39), new Vector2(1, 1), SpriteEffects.None, 0.5f);
+                            enemy1.Draw(Game1.txtdebris2, new Vector2(Game1.asteroid[a1].X + 38, Game1.asteroid[a1].Y + 39), null, Color.White, Game1.anglefumspace, new Vector2(38, 39), Vector2.One, SpriteEffects.None, 0.5f);
                         }
 
                         if (Game1.asteroid[a1].T == 3)
                         {
-                            enemy1.Draw(Game1.txtdebris3, new Vector2(Game1.asteroid[a1].X + 28, Game1.asteroid[a1].Y + 26), null, new Color(255, 255, 255, 255), -Game1.anglefumspace, new Vector2(28, 26), new Vector2(1, 1), SpriteEffects.None, 0.5f);
+                            enemy1.Draw(Game1.txtdebris3, new Vector2(Game1.asteroid[a1].X + 28, Game1.asteroid[a1].Y + 26), null, Color.White, -Game1.anglefumspace, new Vector2(28, 26), Vector2.One, SpriteEffects.None, 0.5f);
                         }
 
                         if (Game1.asteroid[a1].T == 4)
                         {
-                            enemy1.Draw(Game1.txtdebris4, new Vector2(Game1.asteroid[a1].X + 70, Game1.asteroid[a1].Y + 68), null, new Color(255, 255, 255, 255), -Game1.anglefumspace, new Vector2(70, 68), new Vector2(1, 1), SpriteEffects.None, 0.5f);
+                            enemy1.Draw(Game1.txtdebris4, new Vector2(Game1.asteroid[a1].X + 70, Game1.asteroid[a1].Y + 68), null, Color.White, -Game1.anglefumspace, new Vector2(70, 68), Vector2.One, SpriteEffects.None, 0.5f);
                         }
                     }
                 }
@@ -4264,7 +4264,7 @@ namespace LethalJudgment
                     if (Game1.impact[a].N == 1)
                     {
                         // Frame F chooses a 45-px column in the impact strip.
-                        enemy1.Draw(Game1.txtimpact, new Rectangle(Game1.impact[a].X, Game1.impact[a].Y, 45, 43), new Rectangle(Game1.impact[a].F * 45, 0, 45, 43), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtimpact, new Rectangle(Game1.impact[a].X, Game1.impact[a].Y, 45, 43), new Rectangle(Game1.impact[a].F * 45, 0, 45, 43), Color.White);
                     }
                 }
 
@@ -4274,15 +4274,15 @@ namespace LethalJudgment
                 {
                     if (Game1.big2[a].N == 1)
                     {
-                        enemy1.Draw(Game1.txtbig2b, new Rectangle(Game1.big2[a].X, Game1.big2[a].Y, 350, 324), new Color(255, 255, 255, 255));
-                        enemy1.Draw(Game1.txtbig2, new Rectangle(Game1.big2[a].X, Game1.big2[a].Y + 65, 91, 84), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbig2b, new Rectangle(Game1.big2[a].X, Game1.big2[a].Y, 350, 324), Color.White);
+                        enemy1.Draw(Game1.txtbig2, new Rectangle(Game1.big2[a].X, Game1.big2[a].Y + 65, 91, 84), Color.White);
                     }
                 }
 
 
                 if (Game1.bonus_shield.N == 1)
                 {
-                    enemy1.Draw(Game1.txtshieldbonus, new Rectangle(Game1.bonus_shield.X, Game1.bonus_shield.Y, 45, 45), new Color(255, 255, 255, 255));
+                    enemy1.Draw(Game1.txtshieldbonus, new Rectangle(Game1.bonus_shield.X, Game1.bonus_shield.Y, 45, 45), Color.White);
                 }
 
 
@@ -4293,24 +4293,24 @@ namespace LethalJudgment
                 {
                     if (Game1.barre.TP == 1)
                     {
-                        enemy1.Draw(Game1.txtbarre1, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre1, new Rectangle(Game1.barre.X, 0, 163, 720), Color.White);
                     }
 
                     if (Game1.barre.TP == 2)
                     {
-                        enemy1.Draw(Game1.txtbarre2, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre2, new Rectangle(Game1.barre.X, 0, 163, 720), Color.White);
                     }
 
                     if (Game1.barre.TP == 3)
                     {
-                        enemy1.Draw(Game1.txtbarre3, new Rectangle(Game1.barre.X, 0, 163, 720), new Color(255, 255, 255, 255));
+                        enemy1.Draw(Game1.txtbarre3, new Rectangle(Game1.barre.X, 0, 163, 720), Color.White);
                     }
 
                 }
 
                 if (Game1.toucheshi > 0)
                 {
-                    enemy1.Draw(Game1.txtshi, new Vector2(Game1.heroxy.X + 30, Game1.heroxy.Y + 28), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(100, 99), 1.0f, SpriteEffects.None, 0.5f);
+                    enemy1.Draw(Game1.txtshi, new Vector2(Game1.heroxy.X + 30, Game1.heroxy.Y + 28), null, Color.White, Game1.anglee16, new Vector2(100, 99), 1.0f, SpriteEffects.None, 0.5f);
                 }
 
                 enemy1.End();

@@ -472,23 +472,23 @@ namespace LethalJudgment
                 this.herofume.End();
 
                 this.heroplane.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);                               
-                this.heroplane.Draw(Game1.txtheroplane, new Rectangle((int)Game1.heroxy.X, (int)Game1.heroxy.Y, 80, 52), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                this.heroplane.Draw(Game1.txtheroplane, new Rectangle((int)Game1.heroxy.X, (int)Game1.heroxy.Y, 80, 52), Color.White);
                 this.heroplane.End();
                
 
                
                 Game1.panel.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                    Game1.panel.Draw(this.txtpanel, new Rectangle(490, Game1.panely, 350, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    Game1.panel.Draw(this.txtpanel, new Rectangle(490, Game1.panely, 350, 80), Color.White);
                     // There is one 25-pixel bomb icon per bomb left, starting at x = 690.
-                    for (int i = 0; i < Game1.megabombenb; i++) Game1.panel.Draw(Game1.txtmegabombe4, new Rectangle(690 + i * 25, Game1.panely + 28, 25, 25), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    for (int i = 0; i < Game1.megabombenb; i++) Game1.panel.Draw(Game1.txtmegabombe4, new Rectangle(690 + i * 25, Game1.panely + 28, 25, 25), Color.White);
                     // The weapon ring moves 42 pixels per weapon index: 542, 584, 626.
-                    if (Game1.typearme == 0) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542, Game1.panely + 8, 65, 65), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                    if (Game1.typearme == 1) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542 + 42, Game1.panely + 8, 65, 65), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                    if (Game1.typearme == 2) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542 + 42 + 42, Game1.panely + 8, 65, 65), new Color((byte)255, (byte)255, (byte)255, (byte)255));                    
+                    if (Game1.typearme == 0) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542, Game1.panely + 8, 65, 65), Color.White);
+                    if (Game1.typearme == 1) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542 + 42, Game1.panely + 8, 65, 65), Color.White);
+                    if (Game1.typearme == 2) Game1.panel.Draw(Game1.txtpourtour, new Rectangle(542 + 42 + 42, Game1.panely + 8, 65, 65), Color.White);                    
                 Game1.panel.End();
 
                 Game1.panellife.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                    Game1.panellife.Draw(txtpanellife, new Rectangle(70, Game1.panely, 350, 80), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    Game1.panellife.Draw(txtpanellife, new Rectangle(70, Game1.panely, 350, 80), Color.White);
                 Game1.panellife.End();
 
 
@@ -496,11 +496,11 @@ namespace LethalJudgment
                 // The loop starts at 1, so lifetemp - 1 bars are drawn, 3 pixels apart from x =
                 // 108.
                 for (int i = 1; i < Game1.lifetemp; i++)
-                    Game1.life.Draw(txtlife, new Rectangle(105 + i * 3, Game1.panely + 35, 3, 11), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    Game1.life.Draw(txtlife, new Rectangle(105 + i * 3, Game1.panely + 35, 3, 11), Color.White);
 
                 if ( Game1.level == 4)
                 for (int i = 1; i < Game1.shield; i++)
-                    Game1.life.Draw(Game1.txtshield2, new Rectangle(105 + i * 3, 90, 3, 11), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    Game1.life.Draw(Game1.txtshield2, new Rectangle(105 + i * 3, 90, 3, 11), Color.White);
 
                 if (Game1.warning > 0)
                     Game1.life.Draw(Game1.txtwarning, new Rectangle(0, 180, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.warningv));
@@ -520,7 +520,7 @@ namespace LethalJudgment
 
                 if (Game1.combop > 0)
                 {
-                    this.fontdraw.Draw(Game1.txtcombo, new Rectangle(470, 30, 317, 152), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    this.fontdraw.Draw(Game1.txtcombo, new Rectangle(470, 30, 317, 152), Color.White);
                     this.fontdraw.DrawString(this.font1, " X" + System.Convert.ToString(Game1.combo), new Vector2(710, 90), Color.White);
                 }
 
@@ -542,7 +542,7 @@ namespace LethalJudgment
                 if (Game1.level == 3) 
                 {
                     this.traine.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                    this.traine.Draw(Game1.txtbloody, new Rectangle(0, Game1.effet10y, 1280, 820), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    this.traine.Draw(Game1.txtbloody, new Rectangle(0, Game1.effet10y, 1280, 820), Color.White);
 
                     for (int i = 1; i < 60; i++)
                     {
@@ -557,12 +557,12 @@ namespace LethalJudgment
             if (Game1.gamestate == 20)
             {
                 Game1.getready.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                   Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                    Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll + 1280, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
-                    Game1.getready.Draw(Game1.manette, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                   Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll, Game1.decory1, 1280, 720), Color.White);
+                    Game1.getready.Draw(Game1.pause, new Rectangle(Game1.pausescroll + 1280, Game1.decory1, 1280, 720), Color.White);
+                    Game1.getready.Draw(Game1.manette, new Rectangle(0, 0, 1280, 720), Color.White);
 
                     if (Game1.confirm_pause == 1)
-                        Game1.getready.Draw(Game1.txtconfirm2, new Rectangle(0, 260, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)255));                   
+                        Game1.getready.Draw(Game1.txtconfirm2, new Rectangle(0, 260, 1280, 200), Color.White);                   
                 Game1.getready.End();
             }            
             

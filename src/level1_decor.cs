@@ -1355,8 +1355,8 @@ namespace LethalJudgment
                     backl1.Draw(Game1.txtBg4, new Rectangle(Game1.scroll5 + 1280, Game1.decory1, 1280, 720), Color.White);
                     backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll3, Game1.decory1, 1280, 720), Color.White);
                     backl1.Draw(Game1.txtBg5, new Rectangle(Game1.scroll3 + 1280, Game1.decory1, 1280, 720), Color.White);
-                    backl1.Draw(Game1.txtBg6, new Rectangle(Game1.effet1y, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255)); 
-                    backl1.Draw(Game1.txtBg6, new Rectangle(Game1.effet1y + 1280, Game1.decory1, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                    backl1.Draw(Game1.txtBg6, new Rectangle(Game1.effet1y, Game1.decory1, 1280, 720), Color.White); 
+                    backl1.Draw(Game1.txtBg6, new Rectangle(Game1.effet1y + 1280, Game1.decory1, 1280, 720), Color.White);
                     backl1.End();
                 }
                 if (Game1.level == 4)
@@ -1455,7 +1455,7 @@ namespace LethalJudgment
                         {
                             // Smoke turns around the point (128, 128), the centre of a 256 px
                             // sprite, at 60% opacity (alpha 155).
-                            backl1.Draw(Game1.txteffet1, new Vector2(Game1.fumspace[i].X, Game1.fumspace[i].Y), null, new Color((byte)255, (byte)255, (byte)255, (byte)155), Game1.anglefumspace, new Vector2(128f, 128f), new Vector2(1f, 1f), SpriteEffects.None, 0.5f);
+                            backl1.Draw(Game1.txteffet1, new Vector2(Game1.fumspace[i].X, Game1.fumspace[i].Y), null, new Color((byte)255, (byte)255, (byte)255, (byte)155), Game1.anglefumspace, new Vector2(128f, 128f), Vector2.One, SpriteEffects.None, 0.5f);
                         }
                     }
                     backl1.End();

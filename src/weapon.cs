@@ -497,7 +497,7 @@ namespace LethalJudgment
                 {
                     if (Game1.balle[i].N == 1)
                     {
-                        arme1.Draw(Game1.txtarme1, (new Rectangle(Game1.balle[i].X, Game1.balle[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme1.Draw(Game1.txtarme1, (new Rectangle(Game1.balle[i].X, Game1.balle[i].Y, 32, 32)), Color.White);
                     }
                 }
 
@@ -505,7 +505,7 @@ namespace LethalJudgment
                 {
                     if (Game1.balleb[i].N == 1)
                     {
-                        arme1.Draw(Game1.txtarme1b, (new Rectangle(Game1.balleb[i].X, Game1.balleb[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme1.Draw(Game1.txtarme1b, (new Rectangle(Game1.balleb[i].X, Game1.balleb[i].Y, 32, 32)), Color.White);
                     }
                 }
 
@@ -513,7 +513,7 @@ namespace LethalJudgment
                 {
                     if (Game1.ballec[i].N == 1)
                     {
-                        arme1.Draw(Game1.txtarme1c, (new Rectangle(Game1.ballec[i].X, Game1.ballec[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme1.Draw(Game1.txtarme1c, (new Rectangle(Game1.ballec[i].X, Game1.ballec[i].Y, 32, 32)), Color.White);
                     }
                 }
 
@@ -521,7 +521,7 @@ namespace LethalJudgment
                 {
                     // The big fireball is drawn at a fixed 230x128 px, while every other shot is
                     // forced into a 32x32 rectangle whatever the size of its texture.
-                    arme1.Draw(Game1.txtarme1d, (new Rectangle(Game1.bigfirex, Game1.bigfirey, 230, 128)), new Color(255, 255, 255, 255));
+                    arme1.Draw(Game1.txtarme1d, (new Rectangle(Game1.bigfirex, Game1.bigfirey, 230, 128)), Color.White);
                 }
                 arme1.End();
 
@@ -532,21 +532,21 @@ namespace LethalJudgment
                 {
                     if (Game1.balle2[i].N == 1)
                     {
-                        arme2.Draw(Game1.txtarme2, (new Rectangle(Game1.balle2[i].X, Game1.balle2[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme2.Draw(Game1.txtarme2, (new Rectangle(Game1.balle2[i].X, Game1.balle2[i].Y, 32, 32)), Color.White);
                     }
                 }
                 for (int i = 1; i < 20; i++)
                 {
                     if (Game1.balle2b[i].N == 1)
                     {
-                        arme2.Draw(Game1.txtarme2b, (new Rectangle(Game1.balle2b[i].X, Game1.balle2b[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme2.Draw(Game1.txtarme2b, (new Rectangle(Game1.balle2b[i].X, Game1.balle2b[i].Y, 32, 32)), Color.White);
                     }
                 }
                 for (int i = 1; i < 20; i++)
                 {
                     if (Game1.balle2c[i].N == 1)
                     {
-                        arme2.Draw(Game1.txtarme2c, (new Rectangle(Game1.balle2c[i].X, Game1.balle2c[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme2.Draw(Game1.txtarme2c, (new Rectangle(Game1.balle2c[i].X, Game1.balle2c[i].Y, 32, 32)), Color.White);
                     }
                 }
 
@@ -554,14 +554,14 @@ namespace LethalJudgment
                 {
                     if (Game1.balle2d[i].N == 1)
                     {
-                        arme2.Draw(Game1.txtarme2d, (new Rectangle(Game1.balle2d[i].X, Game1.balle2d[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme2.Draw(Game1.txtarme2d, (new Rectangle(Game1.balle2d[i].X, Game1.balle2d[i].Y, 32, 32)), Color.White);
                     }
                 }
                 for (int i = 1; i < 20; i++)
                 {
                     if (Game1.balle2e[i].N == 1)
                     {
-                        arme2.Draw(Game1.txtarme2e, (new Rectangle(Game1.balle2e[i].X, Game1.balle2e[i].Y, 32, 32)), new Color(255, 255, 255, 255));
+                        arme2.Draw(Game1.txtarme2e, (new Rectangle(Game1.balle2e[i].X, Game1.balle2e[i].Y, 32, 32)), Color.White);
                     }
                 }
                 arme2.End();
@@ -572,19 +572,19 @@ namespace LethalJudgment
                 {
                     // The small laser is stretched to 600x15. Its left edge is the tracked
                     // position, so it reaches well ahead of the x at which it is culled.
-                    arme3.Draw(Game1.txtarme3, (new Rectangle(Game1.laserx, Game1.lasery, 600, 15)), new Color(255, 255, 255, 255));
+                    arme3.Draw(Game1.txtarme3, (new Rectangle(Game1.laserx, Game1.lasery, 600, 15)), Color.White);
                 }
                 if (Game1.biglaser1 == 1)
                 {
-                    arme3.Draw(Game1.txtarme3b, (new Rectangle(Game1.biglaser1x , Game1.biglaser1y, 128, 92)), new Color(255, 255, 255, 255));
+                    arme3.Draw(Game1.txtarme3b, (new Rectangle(Game1.biglaser1x , Game1.biglaser1y, 128, 92)), Color.White);
                 }
                 if (Game1.biglaser2 == 1)
                 {
-                    arme3.Draw(Game1.txtarme3b, (new Rectangle(Game1.biglaser2x, Game1.biglaser2y, 128, 92)), new Color(255, 255, 255, 255));
+                    arme3.Draw(Game1.txtarme3b, (new Rectangle(Game1.biglaser2x, Game1.biglaser2y, 128, 92)), Color.White);
                 }
                 if (Game1.biglaser3 == 1)
                 {
-                    arme3.Draw(Game1.txtarme3c, (new Rectangle(Game1.biglaser3x, Game1.biglaser3y, 150, 150)), new Color(255, 255, 255, 255));
+                    arme3.Draw(Game1.txtarme3c, (new Rectangle(Game1.biglaser3x, Game1.biglaser3y, 150, 150)), Color.White);
                 }
                 arme3.End();
 
@@ -623,8 +623,8 @@ namespace LethalJudgment
                 //**************** l'arme 3 *************
                 if (Game1.typearme == 2 && Game1.arme3_power > 1)
                 {
-                    pourtour.Draw(Game1.txtsate, (new Rectangle(Game1.satex, Game1.satey, 35, 35)), new Color(255, 255, 255, 255));
-                    pourtour.Draw(Game1.txtsate, (new Rectangle(Game1.satex, Game1.satey2, 35, 35)), new Color(255, 255, 255, 255));
+                    pourtour.Draw(Game1.txtsate, (new Rectangle(Game1.satex, Game1.satey, 35, 35)), Color.White);
+                    pourtour.Draw(Game1.txtsate, (new Rectangle(Game1.satex, Game1.satey2, 35, 35)), Color.White);
                 }
                 //****************** La megabombe ********************
                 if (Game1.megabombe == 1)
@@ -633,21 +633,21 @@ namespace LethalJudgment
                     // starting at x 875. For example, 120 frames left gives a bar 120 px wide.
                     for (int t = 0; t < Game1.megabombetime; t++)
                     {
-                        pourtour.Draw(Game1.txtlevel,new Rectangle(875+t,Game1.panely+55,1,17),new Color(255, 255, 255, 255));
+                        pourtour.Draw(Game1.txtlevel,new Rectangle(875+t,Game1.panely+55,1,17),Color.White);
                     }
                 }
                 //****************
                 for (int i = 0; i < Game1.arme1_power; i++)
                 {
-                    pourtour.Draw(Game1.txtlevel,new Rectangle(558+(i*10), Game1.panely+55, 10, 17),new Color(255, 255, 255, 255));
+                    pourtour.Draw(Game1.txtlevel,new Rectangle(558+(i*10), Game1.panely+55, 10, 17),Color.White);
                 }
                 for (int i = 0; i < Game1.arme2_power; i++)
                 {
-                    pourtour.Draw(Game1.txtlevel, new Rectangle(602 + (i * 10), Game1.panely + 55, 10, 17), new Color(255, 255, 255, 255));
+                    pourtour.Draw(Game1.txtlevel, new Rectangle(602 + (i * 10), Game1.panely + 55, 10, 17), Color.White);
                 }
                 for (int i = 0; i < Game1.arme3_power; i++)
                 {
-                    pourtour.Draw(Game1.txtlevel, new Rectangle(643 + (i * 10), Game1.panely + 55, 10, 17), new Color(255, 255, 255, 255));
+                    pourtour.Draw(Game1.txtlevel, new Rectangle(643 + (i * 10), Game1.panely + 55, 10, 17), Color.White);
                 }
 
                 //*************** Megabombe **************
@@ -656,7 +656,7 @@ namespace LethalJudgment
                 {
                     // The spinning layer uses a 250,250 origin, which centres a 500 px texture on
                     // the hero. The static layer is placed at -210, -224 for a 500 px square.
-                    pourtour.Draw(Game1.txtmegabombe5,new Vector2(Game1.heroxy.X+20,Game1.heroxy.Y+20),null,new Color(255, 255, 255, 255),anglemegabombe,new Vector2(250,250),1.0F,SpriteEffects.None,0.5f);
+                    pourtour.Draw(Game1.txtmegabombe5,new Vector2(Game1.heroxy.X+20,Game1.heroxy.Y+20),null,Color.White,anglemegabombe,new Vector2(250,250),1.0F,SpriteEffects.None,0.5f);
                     pourtour.Draw(Game1.txtmegabombe, new Rectangle((int)Game1.heroxy.X-210,(int)Game1.heroxy.Y-224,500,500), new Color(255, 255, 255, 40 ));
                     pourtour.Draw(Game1.txtmegabombe2, new Rectangle(0, (int)Game1.heroxy.Y-102, 1280,256), new Color(255, 255, 255,65));                                  
                     pourtour.Draw(Game1.txtmegabombe3, new Rectangle((int)Game1.heroxy.X-80, 0, 256 , 720), new Color(255, 255, 255,65));
@@ -667,7 +667,7 @@ namespace LethalJudgment
                     pourtour.Draw(Game1.txtbande2, (new Rectangle(0, 0, 1280, 720)), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.bandev));
                 }
                 // The top band is drawn every frame; bandey alone decides whether it is on screen.
-                pourtour.Draw(Game1.txtbande, (new Rectangle(0, Game1.bandey, 1280, 250)), new Color(255, 255, 255, 255));
+                pourtour.Draw(Game1.txtbande, (new Rectangle(0, Game1.bandey, 1280, 250)), Color.White);
                 
                 // effet pluie du niveau 3 
 
@@ -687,9 +687,9 @@ namespace LethalJudgment
             if (Game1.gameover > 0 && Game1.gamestate!=20)
             {
                 pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                pourtour.Draw(Game1.txtgameover, (new Rectangle(264, 180, 753, 124)), new Color(255, 255, 255, 255));
-                pourtour.Draw(Game1.txtprogress, (new Rectangle(265, 300, 750, 80)), new Color(255, 255, 255, 255));
-                pourtour.Draw(Game1.txtbbutton, (new Rectangle(442, 450, 396, 90)), new Color(255, 255, 255, 255));
+                pourtour.Draw(Game1.txtgameover, (new Rectangle(264, 180, 753, 124)), Color.White);
+                pourtour.Draw(Game1.txtprogress, (new Rectangle(265, 300, 750, 80)), Color.White);
+                pourtour.Draw(Game1.txtbbutton, (new Rectangle(442, 450, 396, 90)), Color.White);
                 pourtour.End();
             }
 
@@ -697,14 +697,14 @@ namespace LethalJudgment
             if (Game1.etat_loading == 1)
             {
                 pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                pourtour.Draw(Game1.txtloading, (new Rectangle(0, 0, 1280, 720)), new Color(255, 255, 255, 255));
+                pourtour.Draw(Game1.txtloading, (new Rectangle(0, 0, 1280, 720)), Color.White);
                 pourtour.End();
             }
             //*************** Splah Screen ****************
             if (Game1.gamestate==99)
             {
                 pourtour.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                pourtour.Draw(Game1.splash, (new Rectangle(0, 0, 1280, 720)), new Color(255, 255, 255, 255));
+                pourtour.Draw(Game1.splash, (new Rectangle(0, 0, 1280, 720)), Color.White);
                 pourtour.End();
             }
         }          
