@@ -569,8 +569,8 @@ namespace LethalJudgment
                         // until its Y reaches -100.
                         if (Game1.echelle >= 6000 && Game1.heroxy.Y > -100)
                         {
-                            Game1.heroxy.X += 07;
-                            Game1.heroxy.Y -= 02;
+                            Game1.heroxy.X += 7;
+                            Game1.heroxy.Y -= 2;
                         }
                     }
 
@@ -2667,7 +2667,7 @@ namespace LethalJudgment
                     // The laser locks onto a random satellite for 250 frames, then turns into a
                     // missile at that height. A new lock needs the missile to have left.
                     // bosslasertempo is 1–14, the slots the satellite loops place.
-                    if (Game1.bosslaser == 0 && Game1.bossx < 800 & Game1.missile == 0)
+                    if (Game1.bosslaser == 0 && Game1.bossx < 800 && Game1.missile == 0)
                     {
                         Game1.bosslasertempo = Game1.MyRandom.NextValue(14);
                         Game1.bosslaserx = Game1.sat[Game1.bosslasertempo].X - 1260;

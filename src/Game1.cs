@@ -762,7 +762,6 @@ namespace LethalJudgment
     {
       // Default size of one impact frame, 45 by 43 pixels.
       destinationRectimpact = new Rectangle(0, 0, 45, 43);
-      return;
     }
 
     /// <summary>

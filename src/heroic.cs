@@ -101,7 +101,7 @@ namespace LethalJudgment
                 this.part[i].X = -100; this.part[i].Y = 200;
                 // Integer division: NextValue(100) gives 1 to 100, and dividing by 400 gives 0, so
                 // xoff starts at 0 and the particles do not drift vertically.
-                this.part[i].xoff = 0 + MyRandomGenerator.NextValue(100) / 400 * -strength + MyRandomGenerator.NextValue(100) / 400 * strength;
+                this.part[i].xoff = MyRandomGenerator.NextValue(100) / 400 * -strength + MyRandomGenerator.NextValue(100) / 400 * strength;
                 this.part[i].velocity = 0.2f;
                 // 1 to 99 divided by 100 gives 0, and only 100 gives 1, so the starting speed is 0
                 // or 10.
@@ -175,7 +175,7 @@ namespace LethalJudgment
                         this.part[i].X = (int)Game1.heroxy.X - 25; this.part[i].Y = (int)Game1.heroxy.Y;
                         // As at start-up, 1 to 100 divided by 200 is 0, so a respawned particle
                         // gets xoff 0 and its Y stays at the ship's Y.
-                        this.part[i].xoff = 0 + MyRandomGenerator.NextValue(100) / 200 * strength + MyRandomGenerator.NextValue(100) / 200 * strength;
+                        this.part[i].xoff = MyRandomGenerator.NextValue(100) / 200 * strength + MyRandomGenerator.NextValue(100) / 200 * strength;
                         this.part[i].velocity = 0.2f;
                         // 1 to 100 divided by 35 gives 0, 1 or 2, so a respawned particle's speed
                         // is 0, 10 or 20.
@@ -438,7 +438,7 @@ namespace LethalJudgment
         public override void Draw(GameTime gameTime)
         {
 
-            if (Game1.gamestate == 10 & Game1.gameover == 0&&Game1.level !=6)
+            if (Game1.gamestate == 10 && Game1.gameover == 0&&Game1.level !=6)
             {            
                                                       
                 this.traine.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
@@ -570,8 +570,7 @@ namespace LethalJudgment
             if (Game1.gameover > 0 && Game1.gamestate != 20)
             {
                 this.fontdraw.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);                
-                string txt = "YOUR SCORE:" + Game1.scorep;
-                this.fontdraw.DrawString(this.font1, txt, v3Pos, Color.White);
+                this.fontdraw.DrawString(this.font1, "YOUR SCORE:" + Game1.scorep, v3Pos, Color.White);
                 this.fontdraw.End();
             }
 

@@ -516,9 +516,9 @@ namespace LethalJudgment
                     }
                     else
                     {
-                        Game1.decory1 = Game1.MyRandom.NextValue(15) - 0;
-                        Game1.decory2 = 220 + Game1.MyRandom.NextValue(15) - 0;
-                        Game1.decory3 = 520 + Game1.MyRandom.NextValue(15) - 0;
+                        Game1.decory1 = Game1.MyRandom.NextValue(15);
+                        Game1.decory2 = 220 + Game1.MyRandom.NextValue(15);
+                        Game1.decory3 = 520 + Game1.MyRandom.NextValue(15);
                         debris_ajout();
                     }
                     // Slots 1..24 are used and index 0 is never touched. Smoke is emitted at the
