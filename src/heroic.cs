@@ -44,7 +44,7 @@ namespace LethalJudgment
             public float Y;
             public float velocity;
             public float speed;
-            public float xoff;
+            public float yoff;
             public int color;
             public float heat;
             public int tpart;
@@ -69,8 +69,8 @@ namespace LethalJudgment
                 return rnd.Next(0, max) + 1;
             }
         }
-        private Vector2 v2Pos = new Vector2(870.0f, 35.0f);
-        private Vector2 v3Pos = new Vector2(275.0f, 395.0f);
+        private Vector2 scorePos = new Vector2(870.0f, 35.0f);
+        private Vector2 finalScorePos = new Vector2(275.0f, 395.0f);
 
          GraphicsDeviceManager m_graphics;
 
@@ -100,8 +100,8 @@ namespace LethalJudgment
             {
                 this.part[i].X = -100; this.part[i].Y = 200;
                 // Integer division: NextValue(100) gives 1 to 100, and dividing by 400 gives 0, so
-                // xoff starts at 0 and the particles do not drift vertically.
-                this.part[i].xoff = MyRandomGenerator.NextValue(100) / 400 * -strength + MyRandomGenerator.NextValue(100) / 400 * strength;
+                // yoff starts at 0 and the particles do not drift vertically.
+                this.part[i].yoff = MyRandomGenerator.NextValue(100) / 400 * -strength + MyRandomGenerator.NextValue(100) / 400 * strength;
                 this.part[i].velocity = 0.2f;
                 // 1 to 99 divided by 100 gives 0, and only 100 gives 1, so the starting speed is 0
                 // or 10.
@@ -165,7 +165,7 @@ namespace LethalJudgment
                     // With velocity 0.2 and gravity 1.0, speed grows by 0.8 each frame, so the
                     // exhaust speeds up as it moves left.
                     this.part[i].speed = this.part[i].speed - this.part[i].velocity + heroic.gravity;
-                    this.part[i].Y += this.part[i].xoff;
+                    this.part[i].Y += this.part[i].yoff;
                     this.part[i].X -= this.part[i].speed;
                     // A particle respawns at the ship when it leaves the left edge or the vertical
                     // band, or when it fades. The 780 limit is below the 720-pixel screen, so the
@@ -174,8 +174,8 @@ namespace LethalJudgment
                     {
                         this.part[i].X = (int)Game1.heroxy.X - 25; this.part[i].Y = (int)Game1.heroxy.Y;
                         // As at start-up, 1 to 100 divided by 200 is 0, so a respawned particle
-                        // gets xoff 0 and its Y stays at the ship's Y.
-                        this.part[i].xoff = MyRandomGenerator.NextValue(100) / 200 * strength + MyRandomGenerator.NextValue(100) / 200 * strength;
+                        // gets yoff 0 and its Y stays at the ship's Y.
+                        this.part[i].yoff = MyRandomGenerator.NextValue(100) / 200 * strength + MyRandomGenerator.NextValue(100) / 200 * strength;
                         this.part[i].velocity = 0.2f;
                         // 1 to 100 divided by 35 gives 0, 1 or 2, so a respawned particle's speed
                         // is 0, 10 or 20.
@@ -510,7 +510,7 @@ namespace LethalJudgment
 
 
                 this.fontdraw.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                this.fontdraw.DrawString(this.font1, Game1.scorep, v2Pos, Color.White);
+                this.fontdraw.DrawString(this.font1, Game1.scorep, scorePos, Color.White);
                 // Centring assumes about 10 pixels per character. For example, a 20-character name
                 // starts at (1280 - 200) / 2 = 540.
                 this.fontdraw.DrawString(this.font2, Game1.nom_level[Game1.level], new Vector2((1280 - Game1.nom_level[Game1.level].Length * 10) / 2, 650), Color.White);
@@ -570,7 +570,7 @@ namespace LethalJudgment
             if (Game1.gameover > 0 && Game1.gamestate != 20)
             {
                 this.fontdraw.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);                
-                this.fontdraw.DrawString(this.font1, "YOUR SCORE:" + Game1.scorep, v3Pos, Color.White);
+                this.fontdraw.DrawString(this.font1, "YOUR SCORE:" + Game1.scorep, finalScorePos, Color.White);
                 this.fontdraw.End();
             }
 
