@@ -2228,8 +2228,8 @@ namespace LethalJudgment
                         }
 
                         Rectangle alienRectangle1 = new Rectangle(Game1.bullet[b1].X + 10, Game1.bullet[b1].Y + 5, 13, 12);
-                        // Enemy bullets use a simple box test against the un-inset hero rectangle,
-                        // not a pixel test.
+                        // Enemy bullets use a simple box test against heroRectangle, not a pixel
+                        // test.
                         if (heroRectangle.Intersects(alienRectangle1) && Game1.megabombe == 0 && Game1.toucheshi == 0)
                         {
                             touchealien(Game1.bullet[b1].X, Game1.bullet[b1].Y);

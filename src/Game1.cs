@@ -773,16 +773,15 @@ namespace LethalJudgment
 
     }
 
+    #endregion
+
+    #region Update
+
     /// <summary>
     /// Allows the game to run logic such as updating the world,
     /// checking for collisions, gathering input, and playing audio.
     /// </summary>
     /// <param name="gameTime">Provides a snapshot of timing values.</param>
-
-    #endregion
-
-    #region Les fonctions aleatoires
-
     protected override void Update(GameTime gameTime)
     {
       // Any of the four gamepads can drive the in-game quit prompt. Back opens it, B cancels it

@@ -540,9 +540,9 @@ namespace LethalJudgment
                     // Bobs the lava surface around effet2y. 2*sin(...) lies in -2..2 and is
                     // truncated to an int, so effet1y stays between effet2y - 7 and effet2y - 3.
                     Game1.effet1y = Game1.effet2y + (int)(2.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5;
-                    // Lava smoke is spawned and animated only while effet2y is at or above...
-                    // numerically at most 509. Above that value the particles freeze in place and
-                    // Draw still shows the active ones.
+                    // Lava smoke is spawned and animated only once the lava has risen, with
+                    // effet2y at most 509. Until then the particles freeze in place and Draw
+                    // still shows the active ones.
                     if (Game1.effet2y <= 509)
                     {
                         // At most one new particle is started per frame, because of the break.
@@ -1199,7 +1199,7 @@ namespace LethalJudgment
             }
         }
         /// <summary>
-        /// SpriteBatch.Begin() with no arguments draws in call order. Every later Draw call is
+        /// SpriteBatch.Begin in Deferred mode draws in call order. Every later Draw call is
         /// painted over the earlier ones, so the order of the calls below sets the depth of each
         /// layer.
         /// </summary>

@@ -480,8 +480,8 @@ namespace LethalJudgment
         }
 
         /// <summary>
-        /// Static so the rotation is shared with other code that reads it. It is compared against
-        /// 360, but it is used as a radian rotation in Draw.
+        /// The mega bomb's spin. It is compared against 360, but it is used as a radian rotation
+        /// in Draw.
         /// </summary>
         public static float anglemegabombe;
         public override void Draw(GameTime gameTime)
