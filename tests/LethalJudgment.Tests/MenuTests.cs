@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LethalJudgment.Tests
 {
-    /// <summary>Jobs 1 to 4: start, new game, quit, controls picture.</summary>
+    /// <summary>The title menu: start, new game, quit, controls picture.</summary>
     [Collection("Game")]
     public class MenuTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LethalJudgment.Tests
 {
-    /// <summary>Jobs 5 to 15, played through the pad and keys.</summary>
+    /// <summary>Play, from the ship to the credits, through the pad and keys.</summary>
     [Collection("Game")]
     public class PlayTests
     {

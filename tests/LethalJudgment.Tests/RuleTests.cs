@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LethalJudgment.Tests
 {
-    /// <summary>The collision and random rules every job rests on.</summary>
+    /// <summary>The collision and random rules the game rests on.</summary>
     [Collection("Game")]
     public class RuleTests
     {
