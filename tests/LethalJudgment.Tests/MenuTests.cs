@@ -35,13 +35,16 @@ namespace LethalJudgment.Tests
             Assert.Equal(1, Game1.level);
             Assert.True(Game1.levelgetv > 5);
             Assert.Equal("lethal1", Game1.musique.Name);
-            // The level picture fades toward the level behind it, as XNA 3.1 blended.
-            var high = g.PixelAt(640, 300);
-            g.WaitUntil(() => Game1.levelgetv < 80);
-            var low = g.PixelAt(640, 300);
-            g.WaitUntil(() => Game1.levelgetv < 5);
-            var back = g.PixelAt(640, 300);
-            Assert.True(Math.Abs(low.R - back.R) < Math.Abs(high.R - back.R), high.R + " " + low.R + " " + back.R);
+            // The level picture fades toward the level behind it, as XNA 3.1 blended. The level
+            // flickers from frame to frame, so the three fades are sampled in turn and summed.
+            int high = 0, low = 0, back = 0;
+            for (int i = 0; i < 8; i++)
+            {
+                g.Do(() => Game1.levelgetv = 250); high += g.PixelAt(640, 300).R;
+                g.Do(() => Game1.levelgetv = 60); low += g.PixelAt(640, 300).R;
+                g.Do(() => Game1.levelgetv = 4); back += g.PixelAt(640, 300).R;
+            }
+            Assert.True(Math.Abs(low - back) < Math.Abs(high - back), high + " " + low + " " + back);
         }
 
         [Fact]
